@@ -1,0 +1,793 @@
+using HtmlAgilityPack;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using ScrapySharp.Extensions;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using CommonLib = Zenlerix.Rank.Common.CommonLib;
+
+namespace Zenlerix.Common.Rank;
+
+/// <summary>
+/// SEO分析
+/// </summary>
+public partial class AnalysisCheck
+{
+    /// <summary>
+    /// 分析TDK
+    /// </summary>
+    /// <param name="htmlText"></param>
+    /// <returns></returns>
+    public static AnalysisCheck.CheckTDKModel CheckTDK(string htmlText)
+    {
+        // Only TitleName and IsMH1 are filled from the input; KeyWordName and DesName always stay
+        // empty strings here, so callers reading them get "" rather than null.
+        var model = new AnalysisCheck.CheckTDKModel();
+        model.TitleName = string.Empty;
+        model.KeyWordName = string.Empty;
+        model.DesName = string.Empty;
+        try
+        {
+
+            // Matches a whole tag, skipping "<!" and "<?" openings; quoted attribute values are
+            // consumed as units so a ">" inside quotes does not end the match.
+            Regex reg = new Regex(@"<(?!\!|\?)(?:""[^""]*""['""]*|'[^']*'['""]*|[^>])+>", RegexOptions.Compiled | RegexOptions.IgnoreCase);//正则表达式
+            if (reg.IsMatch(htmlText))
+            {
+                // After stripping, TitleName holds the remaining text; if no tag matched,
+                // TitleName stays empty even when the input has text.
+                htmlText = reg.Replace(htmlText, "");//过滤HTML标签
+                model.TitleName = htmlText.Trim();
+            }
+
+            // The stuffing check runs on the stripped text when tags matched, otherwise on the raw
+            // input. A null input throws inside the try and returns the model with its empty
+            // defaults.
+            var isMH = CheckKeyWord(htmlText);
+            model.IsMH1 = isMH.Trim();
+        }
+        catch(Exception ex)
+        {
+
+        }
+        return model;
+    }
+
+    /// <summary>
+    /// 分析关键词是否被堆砌
+    /// </summary>
+    /// <param name="keyword">网页关键词</param>
+    /// <returns></returns>
+    public static string CheckKeyWord(string keyword)
+    {
+        string msg = string.Empty;
+        // Splits on space, hyphen and underscore; the empty-string separator is passed too, and
+        // empty pieces are dropped, so "a--b" counts 2 words.
+        var wordCount = keyword.Split(new string[] { " ", "-", "_", "" }, StringSplitOptions.RemoveEmptyEntries).Length;
+        // More than 10 words is reported as stuffing; exactly 10 is not. A null keyword throws
+        // here, since nothing above guards it.
+        if (wordCount > 10)
+        {
+            msg = "关键词被堆砌";
+        }
+        return msg;
+    }
+
+    /// <summary>
+    /// 分析描述是否被堆砌
+    /// </summary>
+    /// <param name="description">描述</param>
+    /// <returns>重复覆盖关键词-堆砌|空-不堆砌</returns>
+    public static string CheckDescription(string description, List<string> keywordList)
+    {
+        // keywordList is not used; only the description's own words are checked.
+        var desLIst = description.TrimHTMLSuoyin().SplitChineseWords();
+        var keywordsList = desLIst.SplitWords().ToList();
+        var keywordsCount = keywordsList.Count();
+        var keywordSortBase = new List<KeywordSortBase>();
+
+        // More than 5 entries returned from the hidden-keyword pass means repetition; 5 or fewer
+        // returns an empty string.
+        keywordSortBase = CheckHiddenKeyWord(keywordsCount, 0, 0, keywordsList, keywordSortBase);
+
+        if (keywordSortBase.Count > 5)
+        {
+            return "重复覆盖关键词";
+        }
+        else
+        {
+            return "";
+        }
+    }
+
+    /// <summary>
+    /// 关键词密度
+    /// </summary>
+    /// <param name="htmlCode"></param>
+    /// <returns></returns>
+    public static string CheckContentKeyWordEnsity(string htmlCode, List<string> keywordList)
+    {
+        if (htmlCode == null)
+        {
+            return string.Empty;
+        }
+        // The original, unstripped HTML is kept and concatenated into every chunk line of the
+        // report.
+        string text = htmlCode;
+        string str5 = string.Empty;
+        try
+        {
+            //0-过滤关键词
+            htmlCode = Regex.Replace(Regex.Replace(htmlCode, "\\<.*?\\>", ""), "<[^>]*>", "");
+            foreach (string str2 in keywordList)
+            {
+                htmlCode = htmlCode.Replace(str2, "");
+            }
+            //0-分词
+            var step0html = htmlCode.TrimHTMLSuoyin();
+
+            // Words are processed in chunks of 512. Example: 1100 words gives 1100/512 = 2
+            // remainder 76, so 3 runs; 1024 words gives exactly 2.
+            var step1totalwordlength = 512;
+            var step1RowNum = 1;
+            var step1RunTimes = 0;
+            List<string> step1matcheslist = null;
+            step1matcheslist = CommonLib.GetSplit(step0html);
+            var step1matchescount = step1matcheslist.Count();
+            if (step1matchescount % step1totalwordlength == 0)
+            {
+                step1RunTimes = step1matchescount / step1totalwordlength;
+            }
+            else
+            {
+                step1RunTimes = (step1matchescount / step1totalwordlength) + 1;
+            }
+
+            //1-分词第一遍，使用完整词组
+            for (int i = 0; i < step1RunTimes; i++)
+            {
+                var et = ((i + step1RowNum) * step1totalwordlength);
+                // The last chunk takes everything that is left; Take beyond the end just stops, so
+                // the +1 adds no extra element.
+                if (i == step1RunTimes - 1)
+                {
+                    et = step1matchescount + 1;
+                }
+                // Example with 1100 words: chunk 0 is words 0–511, chunk 1 is 512–1023, chunk 2 is
+                // 1024–1099.
+                var currentlist = step1matcheslist.Skip(i * step1totalwordlength).Take(et - (i * step1totalwordlength)).ToList();
+                var keywordsList = currentlist.SplitWords().ToList();
+                var keywordsCount = keywordsList.Count();
+
+                str5 = string.Concat(new object[] { str5, text, "(关键词提取词组", i, "：", currentlist.ListToString<string>("，"), "，", keywordsCount, "个<br />)" });
+            }
+        }
+        catch (Exception ex)
+        {
+        }
+        return str5;
+    }
+
+    /// <summary>
+    /// 统计标签
+    /// </summary>
+    /// <param name="htmlCode"></param>
+    public static string TripLink_HtmlTag(string htmlCode)
+    {
+        if (htmlCode == null)
+        {
+            return string.Empty;
+        }
+        // Lazy match, so each "<...>" is the shortest span up to the first ">".
+        Regex regex = new Regex("<.*?>", RegexOptions.Compiled);
+        MatchCollection matchs = regex.Matches(htmlCode);
+        string str2 = "";
+        string str3 = "";
+
+        for (int i = 0; i < matchs.Count; i++)
+        {
+            // Dedup tests containment in the concatenated seen-tags string, so a tag whose text is
+            // a substring of earlier tags is skipped too.
+            if (!str2.Contains(matchs[i].Value))
+            {
+                int num2;
+                str2 = str2 + matchs[i].Value;
+                // The tag's inner text is used as a regex pattern; attributes or special
+                // characters can make it invalid, which the catch below turns into a count of 0.
+                Regex regex2 = new Regex(string.Concat(new object[] { "<", matchs[i].Value.Substring(1, matchs[i].Value.Length - 2), "/*>" }), RegexOptions.IgnoreCase);
+                int num = 0;
+                try
+                {
+                    // The input is lowercased before matching, and IgnoreCase is also set on the
+                    // pattern.
+                    num = regex2.Matches(htmlCode.ToLower()).Count;
+                }
+                catch (Exception)
+                {
+                    num = 0;
+
+                }
+                // Only a bare tag like "<div>" gives a name the switches recognise; "<div
+                // class=...>" yields the full inner text and reports nothing.
+                string str4 = matchs[i].Value.Substring(1, matchs[i].Value.Length - 2);
+                if (num > 0)
+                {
+                    // The switches are independent and each name appears in only one, so at most
+                    // one line is appended per distinct tag.
+                    switch (str4.ToLower())
+                    {
+                        case "a":
+                            num2 = num;
+                            str3 = str3 + "<a>html页面中包含<a>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "h1":
+                            num2 = num;
+                            str3 = str3 + "<h1>html页面中包含<h1>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "h2":
+                            num2 = num;
+                            str3 = str3 + "<h2>html页面中包含<h2>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "b":
+                            num2 = num;
+                            str3 = str3 + "<b>html页面中包含<b>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "strong":
+                            num2 = num;
+                            str3 = str3 + "<strong>html页面中包含<strong>标签 " + num2.ToString() + "个<br />";
+                            break;
+                    }
+
+                    switch (str4.ToLower())
+                    {
+                        case "hi":
+                            num2 = num;
+                            str3 = str3 + "<hi>html页面中包含<hi>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "link":
+                            num2 = num;
+                            str3 = str3 + "<link/>html页面中包含<link/>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "pre":
+                            num2 = num;
+                            str3 = str3 + "<pre>html页面中包含<pre>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "h3":
+                            num2 = num;
+                            str3 = str3 + "<h3>html页面中包含<h3>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "title":
+                            num2 = num;
+                            str3 = str3 + "<title>html页面中包含<title>标签 " + num2.ToString() + "个<br />";
+                            break;
+                    }
+                    switch (str4.ToLower())
+                    {
+                        case "em":
+                            num2 = num;
+                            str3 = str3 + "<em>html页面中包含<em>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "big":
+                            num2 = num;
+                            str3 = str3 + "<big>html页面中包含<big>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "var":
+                            num2 = num;
+                            str3 = str3 + "<var>html页面中包含<var>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "rt":
+                            num2 = num;
+                            str3 = str3 + "<rt>html页面中包含<rt>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "tr":
+                            num2 = num;
+                            str3 = str3 + "<tr>html页面中包含<tr>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "th":
+                            num2 = num;
+                            str3 = str3 + "<th>html页面中包含<th>标签 " + num2.ToString() + "个<br />";
+                            break;
+                    }
+                    switch (str4.ToLower())
+                    {
+                        case "div":
+                            num2 = num;
+                            str3 = str3 + "<div>html页面中包含<div>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "td":
+                            num2 = num;
+                            str3 = str3 + "<td>html页面中包含<td>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "hr":
+                            num2 = num;
+                            str3 = str3 + "<hr/>html页面中包含<hr/>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "ul":
+                            num2 = num;
+                            str3 = str3 + "<ul>html页面中包含<ul>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "li":
+                            num2 = num;
+                            str3 = str3 + "<li>html页面中包含<li>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "p":
+                            num2 = num;
+                            str3 = str3 + "<p>html页面中包含<p>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "dd":
+                            num2 = num;
+                            str3 = str3 + "<dd>html页面中包含<dd>标签 " + num2.ToString() + "个<br />";
+                            break;
+                    }
+                    switch (str4.ToLower())
+                    {
+                        case "dt":
+                            num2 = num;
+                            str3 = str3 + "<dt>html页面中包含<dt>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "dl":
+                            num2 = num;
+                            str3 = str3 + "<dl>html页面中包含<dl>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "form":
+                            num2 = num;
+                            str3 = str3 + "<form>html页面中包含<form>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "select":
+                            num2 = num;
+                            str3 = str3 + "<select>html页面中包含<select>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "option":
+                            num2 = num;
+                            str3 = str3 + "<option>html页面中包含<option>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "iframe":
+                            num2 = num;
+                            str3 = str3 + "<iframe>html页面中包含<iframe>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "address":
+                            num2 = num;
+                            str3 = str3 + "<address>html页面中包含<address>标签 " + num2.ToString() + "个<br />";
+                            break;
+                    }
+                    switch (str4.ToLower())
+                    {
+                        case "textarea":
+                            num2 = num;
+                            str3 = str3 + "<textarea>html页面中包含<textarea>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "h4":
+                            num2 = num;
+                            str3 = str3 + "<h4>html页面中包含<h4>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "h5":
+                            num2 = num;
+                            str3 = str3 + "<h5>html页面中包含<h5>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "h6":
+                            num2 = num;
+                            str3 = str3 + "<h6>html页面中包含<h6>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "img":
+                            num2 = num;
+                            str3 = str3 + "<img/>html页面中包含<img/>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "alt":
+                            num2 = num;
+                            str3 = str3 + "<alt>html页面中包含<alt>标签 " + num2.ToString() + "个<br />";
+                            break;
+                    }
+                    switch (str4.ToLower())
+                    {
+                        case "td|th":
+                            num2 = num;
+                            str3 = str3 + "<td|th>html页面中包含<td|th>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "blockquote":
+                            num2 = num;
+                            str3 = str3 + "<blockquote>html页面中包含<blockquote>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "ol":
+                            num2 = num;
+                            str3 = str3 + "<ol>html页面中包含<ol>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "pre|code":
+                            num2 = num;
+                            str3 = str3 + "<pre|code>html页面中包含<pre|code>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "object":
+                            num2 = num;
+                            str3 = str3 + "<object>html页面中包含<object>标签 " + num2.ToString() + "个<br />";
+                            break;
+
+                        case "figure":
+                            num2 = num;
+                            str3 = str3 + "<figure>html页面中包含<figure>标签 " + num2.ToString() + "个<br />";
+                            break;
+                    }
+                }
+            }
+        }
+        return str3;
+    }
+
+    /// <summary>
+    /// 统计标签【优化】
+    /// </summary>
+    /// <param name="htmlCode"></param>
+    public static string TripLink_HtmlTag2(string htmlCode)
+    {
+        if (htmlCode == null)
+        {
+            return string.Empty;
+        }
+        var result = new Dictionary<string, long>();
+        // The lowercased copy is compared as a whole string, not searched.
+        var htmlCode2 = htmlCode.ToLower();
+        // The first three tags are added with their raw counts; the rest are gated on the
+        // comparison below.
+        var iA = htmlCode.CountNum("<a>");
+        result.Add("<a>", iA);
+
+        var iH1 = htmlCode.CountNum("<h1>");
+        result.Add("<h1>", iH1);
+
+        var iH2 = htmlCode.CountNum("<h2>");
+        result.Add("<h2>", iH2);
+        var iBO = htmlCode.CountNum("<b");
+        // The comparison is true only when the entire page equals the tag text, so for any real
+        // page these entries are 0 and are dropped at the end.
+        result.Add("<b>", String.Compare(htmlCode2, "<b>", true) == 0 ? iBO : 0);
+
+        var istrong = htmlCode.CountNum("<strong");
+        result.Add("<strong>", String.Compare(htmlCode2, "<strong>", true) == 0 ? istrong : 0);
+
+        var ihi = htmlCode.CountNum("<hi");
+        result.Add("<hi", String.Compare(htmlCode2, "<hi", true) == 0 ? ihi : 0);
+
+        var ilink = htmlCode.CountNum("<link");
+        result.Add("<link", String.Compare(htmlCode2, "<link", true) == 0 ? ilink : 0);
+
+        var ipre = htmlCode.CountNum("<pre>");
+        result.Add("<pre>", String.Compare(htmlCode2, "<pre>", true) == 0 ? ipre : 0);
+
+        var ih3 = htmlCode.CountNum("<h3>");
+        result.Add("<h3>", String.Compare(htmlCode2, "<h3>", true) == 0 ? ih3 : 0);
+
+        var ititle = htmlCode.CountNum("<title>");
+        result.Add("<title>", String.Compare(htmlCode2, "<title>", true) == 0 ? ititle : 0);
+
+        var iem = htmlCode.CountNum("<em>");
+        result.Add("<em>", String.Compare(htmlCode2, "<em>", true) == 0 ? iem : 0);
+
+        var ibig = htmlCode.CountNum("<big>");
+        result.Add("<big>", String.Compare(htmlCode2, "<big>", true) == 0 ? ibig : 0);
+
+        var ivar = htmlCode.CountNum("<var>");
+        result.Add("<var>", string.Compare(htmlCode2, "<var>", true) == 0 ? ivar : 0);
+
+        var irt = htmlCode.CountNum("<rt>");
+        result.Add("<rt>", string.Compare(htmlCode2, "<rt>", true) == 0 ? irt : 0);
+
+        var itr = htmlCode.CountNum("<tr>");
+        result.Add("<tr>", string.Compare(htmlCode2, "<tr>", true) == 0 ? itr : 0);
+
+        var ith = htmlCode.CountNum("<th>");
+        result.Add("<th>", string.Compare(htmlCode2, "<th>", true) == 0 ? ith : 0);
+
+        var idiv = htmlCode.CountNum("<div>");
+        result.Add("<div>", string.Compare(htmlCode2, "<div>", true) == 0 ? idiv : 0);
+
+        var itd = htmlCode.CountNum("<td>");
+        result.Add("<td>", String.Compare(htmlCode2, "<td>", true) == 0 ? itd : 0);
+
+        var ihr = htmlCode.CountNum("<hr/>");
+        result.Add("<hr/>", String.Compare(htmlCode2, "<hr/>", true) == 0 ? ihr : 0);
+
+        var iul = htmlCode.CountNum("<ul>");
+        result.Add("<ul>", String.Compare(htmlCode2, "<ul>", true) == 0 ? iul : 0);
+
+        var ili = htmlCode.CountNum("<li>");
+        result.Add("<li>", String.Compare(htmlCode2, "<li>", true) == 0 ? ili : 0);
+
+        var ip = htmlCode.CountNum("<p>");
+        result.Add("<p>", String.Compare(htmlCode2, "<p>", true) == 0 ? ip : 0);
+
+        var idd = htmlCode.CountNum("<dd>");
+        result.Add("<dd>", String.Compare(htmlCode2, "<dd>", true) == 0 ? idd : 0);
+
+        var idt = htmlCode.CountNum("<dt>");
+        result.Add("<dt>", String.Compare(htmlCode2, "<dt>", true) == 0 ? idt : 0);
+
+        var idl = htmlCode.CountNum("<dl>");
+        result.Add("<dl>", String.Compare(htmlCode2, "<dl>", true) == 0 ? idl : 0);
+
+        var iform = htmlCode.CountNum("<form>");
+        result.Add("<form>", String.Compare(htmlCode2, "<form>", true) == 0 ? iform : 0);
+
+        var iselect = htmlCode.CountNum("<select>");
+        result.Add("<select>", String.Compare(htmlCode2, "<select>", true) == 0 ? iselect : 0);
+
+        var ioption = htmlCode.CountNum("<option>");
+        result.Add("<option>", String.Compare(htmlCode2, "<option>", true) == 0 ? ioption : 0);
+
+        var iframe = htmlCode.CountNum("<iframe>");
+        result.Add("<iframe>", String.Compare(htmlCode2, "<iframe>", true) == 0 ? iframe : 0);
+
+        var iaddress = htmlCode.CountNum("<address>");
+        result.Add("<address>", String.Compare(htmlCode2, "<address>", true) == 0 ? iaddress : 0);
+
+        var itextarea = htmlCode.CountNum("<textarea>");
+        result.Add("<textarea>", String.Compare(htmlCode2, "<textarea>", true) == 0 ? itextarea : 0);
+
+        var ih4 = htmlCode.CountNum("<h4>");
+        result.Add("<h4>", String.Compare(htmlCode2, "<h4>", true) == 0 ? ih4 : 0);
+
+        var ih5 = htmlCode.CountNum("<h5>");
+        result.Add("<h5>", String.Compare(htmlCode2, "<h5>", true) == 0 ? ih5 : 0);
+
+        var ih6 = htmlCode.CountNum("<h6>");
+        result.Add("<h6>", String.Compare(htmlCode2, "<h6>", true) == 0 ? ih6 : 0);
+
+        var iimg = htmlCode.CountNum("<img/>");
+        result.Add("<img/>", String.Compare(htmlCode2, "<img/>", true) == 0 ? iimg : 0);
+
+        var ialt = htmlCode.CountNum("<alt>");
+        result.Add("<alt>", String.Compare(htmlCode2, "<alt>", true) == 0 ? ialt : 0);
+
+        var itdth = htmlCode.CountNum("<td|th>");
+        result.Add("<td|th>", String.Compare(htmlCode2, "<td|th>", true) == 0 ? itdth : 0);
+
+        var iblockquote = htmlCode.CountNum("<blockquote>");
+        result.Add("<blockquote>", String.Compare(htmlCode2, "<blockquote>", true) == 0 ? iblockquote : 0);
+
+        var iol = htmlCode.CountNum("<ol>");
+        result.Add("<ol>", string.Compare(htmlCode2, "<ol>", true) == 0 ? iol : 0);
+
+        var ipc = htmlCode.CountNum("<pre|code>");
+        result.Add("<pre|code>", string.Compare(htmlCode2, "<pre|code>", true) == 0 ? ipc : 0);
+
+        var iobject = htmlCode.CountNum("<object>");
+        result.Add("<object>", string.Compare(htmlCode2, "<object>", true) == 0 ? iobject : 0);
+
+        var ifugure = htmlCode.CountNum("<figure>");
+        result.Add("<figure>", string.Compare(htmlCode2, "<figure>", true) == 0 ? ifugure : 0);
+
+        // Zero-count tags are removed so the report lists only tags that were found.
+        result = result.Where(p => p.Value > 0).ToDictionary(p => p.Key, p => p.Value);
+        return string.Join(",", result.Select(p => p.Key + "html页面中包含" + p.Key + "" + "标签 " + p.Value + "个<br/>"));
+    }
+
+    /// <summary>
+    /// 统计标签
+    /// </summary>
+    /// <param name="htmlCode"></param>
+    public static string ReplaceEmpty(string HtmlString, string RegexString)
+    {
+        if (HtmlString == null)
+        {
+            return string.Empty;
+        }
+        Regex Regex2 = new Regex(RegexString, RegexOptions.IgnoreCase);
+        int num = 0;
+        try
+        {
+            // Lowercasing plus IgnoreCase makes the pattern case-insensitive; an invalid pattern
+            // throws at construction above and is not caught.
+            num = Regex2.Matches(HtmlString.ToLower()).Count;
+        }
+        catch (Exception) { }
+        return "html页面中包含" + RegexString + "标签 " + num + "个<br />";
+    }
+
+    /// <summary>
+    /// 隐藏关键词
+    /// </summary>
+    /// <param name="html">网页文本</param>
+    /// <param name="keywordList">关键词列表</param>
+    /// <returns></returns>
+    public static string CheckHiddenKeyWord(string html, List<string> keywordList)
+    {
+        var stepResult = StepCheckHiddenKeyWord(html, keywordList);
+        var str2 = "";
+        // A null or empty result gives an empty string rather than a header with no lines.
+        if (stepResult == null || stepResult.Count == 0) { return ""; }
+        foreach (var item in stepResult)
+        {
+            str2 += "关键词“" + item.Words + "”与" + item.Weight + "个词可能有隐藏关系<br />";
+        }
+        return str2;
+    }
+
+    public static List<KeywordSortBase> GetHiddenKeyWord(string html, List<string> keywordList)
+    {
+        return StepCheckHiddenKeyWord(html, keywordList);
+    }
+
+    /// <summary>
+    /// 剔除超链接中包含的文本
+    /// </summary>
+    /// <param name="linkText"></param>
+    /// <returns></returns>
+    public static string TripHtml(string linkText)
+    {
+        if (linkText == null)
+        {
+            return string.Empty;
+        }
+        // Without Singleline, "." does not cross newlines, so links spanning lines are not
+        // removed.
+        Regex regex2 = new Regex(@"(<a.*?>)(.*?)(</a>)");
+        foreach (Match match in regex2.Matches(linkText))
+        {
+            // Replace removes every copy of the matched link text, so repeated identical links all
+            // go in the first pass.
+            linkText = (match.Value != "") ? linkText.Replace(match.Value, "") : linkText;
+        }
+        return linkText;
+    }
+
+    /// <summary>
+    /// 分析页面代码复杂度
+    /// </summary>
+    /// <param name="htmlCode"></param>
+    /// <returns></returns>
+    public static string CheckHtmlComplexity(string htmlCode)
+    {
+        if (htmlCode == null)
+        {
+            return string.Empty;
+        }
+        // The first alternative already matches closing tags, so the second never gets to match.
+        Regex regex = new Regex("(<.*?>)|(</.*?>)");
+        MatchCollection matchs = regex.Matches(htmlCode.Trim());
+
+        string str3 = "页面级别为：";
+        string str2 = "";
+
+
+        int length = matchs.Count;
+
+        // Bands by tag count: over 150, over 120, over 100, and 50 or fewer; counts 51–100 return
+        // an empty string with no label.
+        if (length > 150)
+        {
+            str3 = str3 + "中等页面";
+            for (int i = 0; i < length; i++)
+            {
+                for (int j = 0; j < length; j++)
+                {
+                    // For each closing tag, every earlier opening tag with the same inner text is
+                    // paired, with the tags between listed. The nested loops make this quadratic
+                    // in tag count.
+                    if (j < i && matchs[i].Value.Substring(1, matchs[i].Value.Length - 2).Equals("/" + matchs[j].Value.Substring(1, matchs[j].Value.Length - 2)))
+                    {
+                        str2 = str2 + matchs[i].Value + matchs[j].Value + "(" + string.Join(",", Enumerable.Range(j + 1, i - j - 1).Select(s => matchs[s].Value)) + ")";
+                    }
+                }
+            }
+
+            return str3 + str2;
+        }
+        else if (length > 120)
+        {
+            str3 = str3 + "简易页面";
+            for (int i = 0; i < length; i++)
+            {
+                for (int j = 0; j < length; j++)
+                {
+                    if (j < i && matchs[i].Value.Substring(1, matchs[i].Value.Length - 2).Equals("/" + matchs[j].Value.Substring(1, matchs[j].Value.Length - 2)))
+                    {
+                        str2 = str2 + matchs[i].Value + matchs[j].Value + "(" + string.Join(",", Enumerable.Range(j + 1, i - j - 1).Select(s => matchs[s].Value)) + ")";
+                    }
+                }
+            }
+
+            return str3 + str2;
+        }
+        else if (length > 100)
+        {
+            str3 = str3 + "简单页面";
+            for (int i = 0; i < length; i++)
+            {
+                for (int j = 0; j < length; j++)
+                {
+                    if (j < i && matchs[i].Value.Substring(1, matchs[i].Value.Length - 2).Equals("/" + matchs[j].Value.Substring(1, matchs[j].Value.Length - 2)))
+                    {
+                        str2 = str2 + matchs[i].Value + matchs[j].Value + "(" + string.Join(",", Enumerable.Range(j + 1, i - j - 1).Select(s => matchs[s].Value)) + ")";
+                    }
+                }
+            }
+
+            return str3 + str2;
+        }
+        else if (length <= 50)
+        {
+            str3 = str3 + "HTML标签少，极可能为极简页面，请仔细核对！";
+            for (int i = 0; i < matchs.Count; i++)
+            {
+                for (int j = 0; j < matchs.Count; j++)
+                {
+                    if (j < i && matchs[i].Value.Substring(1, matchs[i].Value.Length - 2).Equals("/" + matchs[j].Value.Substring(1, matchs[j].Value.Length - 2)))
+                    {
+                        str2 = str2 + matchs[i].Value + matchs[j].Value + "(" + string.Join(",", Enumerable.Range(j + 1, i - j - 1).Select(s => matchs[s].Value)) + ")";
+                    }
+                }
+            }
+
+            return str3 + str2;
+        }
+        else
+        {
+            return "";
+        }
+    }
+
+    /// <summary>
+    /// Only TitleName and IsMH1 are assigned in this file; the other properties are filled
+    /// elsewhere or left null.
+    /// </summary>
+    public class CheckTDKModel
+    {
+        public string Title { get; set; }
+        public string Des { get; set; }
+        public string KeyWord { get; set; }
+        public string KeyWordDen { get; set; }
+        public string KeyWordHide { get; set; }
+
+        public string IsMH1 { get; set; }
+
+        public string TitleName { get; set; }
+        public string KeyWordName { get; set; }
+        public string DesName { get; set; }
+
+        /// <summary>
+        /// title分词的关键词的权重
+        /// </summary>
+        public List<KeywordSortBase> TitlekeyWordSortBase { get; set; }
+        /// <summary>
+        /// keyword分词的关键词的权重
+        /// </summary>
+        public List<KeywordSortBase> KeyWordDenkeyWordSortBase { get; set; }
+        /// <summary>
+        /// 描述分词的关键词的权重
+        /// </summary>
+        public List<KeywordSortBase> DeskeyWordSortBase { get; set; }
+    }
+}
