@@ -10,10 +10,10 @@ namespace Zenlerix
     public class SwSetting
     {
         /// <summary>
-        /// Loaded only by ReadConfigFile; every static property below dereferences it, so
-        /// ReadConfigFile must run first.
+        /// Starts with BaseDir set, so ReadConfigFile can find config.json; ReadConfigFile then
+        /// loads the rest.
         /// </summary>
-        private static SwSetting.SettingData _data;
+        private static SwSetting.SettingData _data = new SwSetting.SettingData { BaseDir = AppDomain.CurrentDomain.BaseDirectory };
 
         public static Version ExeVersion
         {
@@ -102,8 +102,7 @@ namespace Zenlerix
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                // BaseDir is never read from the file, so this path is valid only after SaveConfig
-                // has set BaseDir.
+                // BaseDir is never read from the file; it is the program's folder.
                 return Path.Combine(SwSetting.BaseDir, "config.json");
             }
         }

@@ -1,0 +1,9 @@
+namespace Zenlerix.AutoUpdate
+{
+    /// <summary>
+    /// 更新文件信息
+    /// </summary>
+    public class UpdateFileInfo
+    {
+    }
+}
