@@ -1,8 +1,6 @@
 using HtmlAgilityPack;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ScrapySharp.Extensions;
-using ScrapySharp.Network;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.IO;

@@ -15,9 +15,7 @@ namespace Zenlerix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string CheckHtmlComplexity(string htmlCode)
         {
-			// Returns null for any markup, so callers need a null check before displaying the
-			// rating.
-			return null;
+			return Rank.AnalysisCheck.CheckHtmlComplexity(htmlCode);
         }
     }
 }

@@ -1,7 +1,6 @@
 using HtmlAgilityPack;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using ScrapySharp.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
