@@ -1,10 +1,17 @@
 using HtmlAgilityPack;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
+using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
 using System.Net.Http;
+using System.Net.Sockets;
+using System.Text;
 using System.Runtime.CompilerServices;
 using System.Web;
 
@@ -16,6 +23,21 @@ namespace Zenlerix.Common
     public class AnalysisCommon
     {
         /// <summary>
+        /// 安全查询服务地址，后接URL编码的域名
+        /// </summary>
+        public static string SafeQueryUrl { get; set; } = "http://localhost:8090/safe?domain=";
+
+        /// <summary>
+        /// 备案查询服务地址，后接URL编码的域名
+        /// </summary>
+        public static string IcpQueryUrl { get; set; } = "http://localhost:8090/icp?domain=";
+
+        /// <summary>
+        /// 请求和读取的超时时间（毫秒）
+        /// </summary>
+        private const int Timeout = 30000;
+
+        /// <summary>
         /// 获取img无alt函数
         /// </summary>
         /// <param name="htmlCode">网页源代码</param>
@@ -23,9 +45,7 @@ namespace Zenlerix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static int ImgNoAlt(string htmlCode)
         {
-			// The body returns 0 for every input, including null or empty markup, so callers
-			// always see a count of zero.
-			return 0;
+			return NoAltImages(htmlCode).Count();
         }
 
         /// <summary>
@@ -36,9 +56,13 @@ namespace Zenlerix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static StyleResult GetCssNum(string htmlCode)
         {
-			// Always returns null, so callers must check for null before reading ImgNum, CssNum or
-			// JsNum.
-			return null;
+			var nodes = Load(htmlCode).DocumentNode.Descendants().ToList();
+			return new StyleResult
+			{
+				ImgNum = nodes.Count(n => n.Name == "img"),
+				CssNum = nodes.Count(n => n.Name == "link" && string.Equals(n.GetAttributeValue("rel", ""), "stylesheet", StringComparison.OrdinalIgnoreCase)),
+				JsNum = nodes.Count(n => n.Name == "script" && n.Attributes["src"] != null)
+			};
         }
 
         /// <summary>
@@ -52,9 +76,7 @@ namespace Zenlerix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool ContainIFrame(string htmlCode)
         {
-			// Returns true for any input, even null or a page without frames, so a caller cannot
-			// use this result to tell framed pages apart.
-			return true;
+			return Load(htmlCode).DocumentNode.Descendants().Any(n => n.Name == "iframe" || n.Name == "frame");
         }
 
         /// <summary>
@@ -65,9 +87,12 @@ namespace Zenlerix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
 		public static string ReplaceStyleScript(string html)
         {
-			// Returns null whatever html is passed, so callers that chain string operations on the
-			// result need a null check.
-			return null;
+			var doc = Load(html);
+			foreach (var node in doc.DocumentNode.Descendants().Where(n => n.Name == "style" || n.Name == "script").ToList())
+			{
+				node.Remove();
+			}
+			return doc.DocumentNode.OuterHtml;
         }
 
         /// <summary>
@@ -78,9 +103,8 @@ namespace Zenlerix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
 		public static string GetBaiduSafe(string url)
         {
-			// Returns null rather than the 3 or 2 named in the summary, so callers must treat null
-			// as a possible result.
-			return null;
+			string json = GetText(SafeQueryUrl + HttpUtility.UrlEncode(GetDomain(url)));
+			return json == null ? null : JsonConvert.DeserializeObject<BaiduSafeResponseInfo>(json).result.score.ToString();
         }
 
         /// <summary>
@@ -91,9 +115,7 @@ namespace Zenlerix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string IsFanDomain(string url)
         {
-			// Returns null for every url, so a missing result here does not mean the domain lacks
-			// a record.
-			return null;
+			return GetOtherDomain(GetDomain(url));
         }
         /// <summary>
         /// 获取域名ip地址函数
@@ -103,9 +125,14 @@ namespace Zenlerix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetIP(string domain)
         {
-			// Returns null for any domain, so callers must handle a missing IP before formatting
-			// or comparing it.
-			return null;
+			try
+			{
+				return Dns.GetHostAddresses(GetDomain(domain)).FirstOrDefault(a => a.AddressFamily == AddressFamily.InterNetwork)?.ToString();
+			}
+			catch (SocketException)
+			{
+				return null;
+			}
         }
         /// <summary>
         /// 获取域名备案信息
@@ -115,8 +142,7 @@ namespace Zenlerix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
 		private static string GetOtherDomain(string domainName)
         {
-			// Private and returns null, so nothing in this class gets data from it.
-			return null;
+			return GetText(IcpQueryUrl + HttpUtility.UrlEncode(domainName));
         }
 
         /// <summary>
@@ -127,9 +153,32 @@ namespace Zenlerix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static WebsiteItems GetHtmlText(string url)
         {
-			// Returns null rather than a WebsiteItems object, so callers must check for null
-			// before reading any property.
-			return null;
+			var watch = Stopwatch.StartNew();
+			using (var response = Request(url, true))
+			{
+				if (response == null)
+				{
+					return null;
+				}
+				var html = DecodeData(response.GetResponseStream(), Timeout, response.ContentLength);
+				watch.Stop();
+				var style = GetCssNum(html);
+				var noAlt = NoAltImages(html).Select(n => n.GetAttributeValue("src", "")).ToList();
+				return new WebsiteItems
+				{
+					ResponsTime = watch.ElapsedMilliseconds.ToString(),
+					IsZip = (response.ContentEncoding ?? "").Contains("gzip").ToString(),
+					IsCache = new[] { "Cache-Control", "Expires", "ETag", "Last-Modified" }.Any(h => response.Headers[h] != null).ToString(),
+					HttpStatus = ((int)response.StatusCode).ToString(),
+					Html = html,
+					IsIframe = ContainIFrame(html).ToString(),
+					ImgNum = style.ImgNum,
+					CssNum = style.CssNum,
+					JsNum = style.JsNum,
+					ImgNoAlt = noAlt.Count,
+					ImgNotAltList = noAlt
+				};
+			}
         }
         /// <summary>
         /// robots.txt文件是否存在
@@ -139,8 +188,10 @@ namespace Zenlerix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string RobotsExists(string url)
         {
-			// Returns null for any url, so null must be handled apart from any yes or no answer.
-			return null;
+			using (var response = Request(new Uri(new Uri(url), "/robots.txt").ToString(), true))
+			{
+				return (response != null && response.StatusCode == HttpStatusCode.OK).ToString();
+			}
         }
 
         /// <summary>
@@ -151,9 +202,10 @@ namespace Zenlerix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string GetWww301(string url)
         {
-			// Returns null for any url, so callers cannot tell from this result whether a redirect
-			// exists.
-			return null;
+			using (var response = Request(url, false))
+			{
+				return response != null && response.StatusCode == HttpStatusCode.MovedPermanently ? response.Headers["Location"] : "";
+			}
         }
 
         /// <summary>
@@ -165,9 +217,85 @@ namespace Zenlerix.Common
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static string DecodeData(Stream respStream, int timeout, long ResponseContentLength = -1L)
         {
-			// A ResponseContentLength of -1 is the default when the caller gives no length. The
-			// body returns null whatever the stream or timeout.
-			return null;
+			// A ResponseContentLength of -1 is the default when the caller gives no length.
+			var watch = Stopwatch.StartNew();
+			var data = new MemoryStream();
+			var buffer = new byte[8192];
+			if (respStream.CanTimeout)
+			{
+				respStream.ReadTimeout = timeout;
+			}
+			int read;
+			while ((ResponseContentLength < 0 || data.Length < ResponseContentLength) && watch.ElapsedMilliseconds < timeout
+				&& (read = respStream.Read(buffer, 0, buffer.Length)) > 0)
+			{
+				data.Write(buffer, 0, read);
+			}
+			var bytes = data.ToArray();
+			if (bytes.Length > 2 && bytes[0] == 0x1f && bytes[1] == 0x8b)
+			{
+				var unzipped = new MemoryStream();
+				using (var gzip = new GZipStream(new MemoryStream(bytes), CompressionMode.Decompress))
+				{
+					gzip.CopyTo(unzipped);
+				}
+				bytes = unzipped.ToArray();
+			}
+			return Encoding.UTF8.GetString(bytes);
+        }
+
+        /// <summary>
+        /// 发送GET请求（接受gzip，不自动解压），返回响应；没有响应时返回null
+        /// </summary>
+        private static HttpWebResponse Request(string url, bool allowRedirect)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(url);
+            request.AllowAutoRedirect = allowRedirect;
+            request.AutomaticDecompression = DecompressionMethods.None;
+            request.Headers[HttpRequestHeader.AcceptEncoding] = "gzip";
+            request.Timeout = Timeout;
+            try
+            {
+                return (HttpWebResponse)request.GetResponse();
+            }
+            catch (WebException ex)
+            {
+                return ex.Response as HttpWebResponse;
+            }
+        }
+
+        /// <summary>
+        /// 读取url的响应文本；没有响应时返回null
+        /// </summary>
+        private static string GetText(string url)
+        {
+            using (var response = Request(url, true))
+            {
+                return response == null ? null : DecodeData(response.GetResponseStream(), Timeout, response.ContentLength);
+            }
+        }
+
+        /// <summary>
+        /// url的主机名；不是url时原样返回
+        /// </summary>
+        private static string GetDomain(string url)
+        {
+            return url.Contains("://") ? new Uri(url).Host : url;
+        }
+
+        private static HtmlDocument Load(string htmlCode)
+        {
+            var doc = new HtmlDocument();
+            doc.LoadHtml(htmlCode ?? "");
+            return doc;
+        }
+
+        /// <summary>
+        /// 没有alt或alt为空的img
+        /// </summary>
+        private static IEnumerable<HtmlNode> NoAltImages(string htmlCode)
+        {
+            return Load(htmlCode).DocumentNode.Descendants("img").Where(n => string.IsNullOrEmpty(n.GetAttributeValue("alt", "")));
         }
         
         
