@@ -23,7 +23,7 @@ namespace Zenlerix.Service
         public T Get<T>(object id)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.QueryById<T>(id);
+            return dbHelper.Get<T>(id);
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace Zenlerix.Service
         public T GetByWhere<T>(string strWhere)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.Query<T>(strWhere).FirstOrDefault();
+            return dbHelper.GetByWhere<T>(strWhere);
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace Zenlerix.Service
         public IEnumerable<T> GetList<T>(object parm)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.QueryByMultiply<T>(parm);
+            return dbHelper.GetList<T>(parm);
         }
 
         /// <summary>
@@ -50,7 +50,7 @@ namespace Zenlerix.Service
         public IEnumerable<T> GetList<T>(string strwhere)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.Query<T>(strwhere);
+            return dbHelper.GetList<T>(strwhere);
         }
 
         /// <summary>
@@ -59,8 +59,7 @@ namespace Zenlerix.Service
         public IEnumerable<T> GetListPage<T>(int pageNumber, int rowsPerPage, string strWhere, string orderby, ref int count)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            count = dbHelper.QueryIntByWhere<T>(strWhere);
-            return dbHelper.Query<T>(strWhere, orderby, pageNumber, rowsPerPage);
+            return dbHelper.GetListPage<T>(pageNumber, rowsPerPage, strWhere, orderby, ref count);
         }
         #endregion
 
@@ -72,7 +71,7 @@ namespace Zenlerix.Service
         public Guid InsertGuid(object entity)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.InsertByWhere(entity);
+            return dbHelper.InsertGuid(entity);
         }
 
         /// <summary>
@@ -81,7 +80,7 @@ namespace Zenlerix.Service
         public Guid InsertTranGuid(object entity)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.InsertByWhere(entity);
+            return dbHelper.InsertTranGuid(entity);
         }
 
         /// <summary>
@@ -90,7 +89,7 @@ namespace Zenlerix.Service
         public int? Insert(object entity)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.InsertByWhere(entity);
+            return dbHelper.Insert(entity);
         }
 
         /// <summary>
@@ -99,7 +98,7 @@ namespace Zenlerix.Service
         public int? InsertTran(object entity)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.InsertByWhere(entity);
+            return dbHelper.InsertTran(entity);
         }
 
      
@@ -108,7 +107,7 @@ namespace Zenlerix.Service
         public int InsertMultiple<T>(string sql, IEnumerable<T> entities) 
         {
             IDbHelper dbHelper = DbFactory.DbHelper();  
-            return dbHelper.Execute(sql, entities);                                    
+            return dbHelper.InsertMultiple(sql, entities);                                    
         }
          #endregion
 
@@ -120,7 +119,7 @@ namespace Zenlerix.Service
         public int? Update(object entity)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.UpdateByWhere(entity);
+            return dbHelper.Update(entity);
         }
 
         /// <summary>
@@ -129,7 +128,7 @@ namespace Zenlerix.Service
         public int? UpdateTran(object entity)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.UpdateByWhere(entity);
+            return dbHelper.UpdateTran(entity);
         }
 
         #endregion
@@ -143,7 +142,7 @@ namespace Zenlerix.Service
         public int? Delete<T>(string id)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.DeleteByWhere<T>(id);
+            return dbHelper.Delete<T>(id);
         }
 
         /// <summary>
@@ -153,7 +152,7 @@ namespace Zenlerix.Service
         public int? DeleteTran<T>(string id)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.DeleteByWhere<T>(id);
+            return dbHelper.DeleteTran<T>(id);
         }
 
         /// <summary>
@@ -162,7 +161,7 @@ namespace Zenlerix.Service
         public int? Delete(object entity)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.DeleteByWhere(entity);
+            return dbHelper.Delete(entity);
         }
 
         /// <summary>
@@ -171,7 +170,7 @@ namespace Zenlerix.Service
         public int? DeleteTran(object entity)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.DeleteByWhere(entity);
+            return dbHelper.DeleteTran(entity);
         }
 
         /// <summary>
@@ -182,7 +181,7 @@ namespace Zenlerix.Service
         public int? DeleteList<T>(object param)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.ExecuteByMultiply<T>(param);
+            return dbHelper.DeleteList<T>(param);
 
         }
 
@@ -194,7 +193,7 @@ namespace Zenlerix.Service
         public int? DeleteListTran<T>(object param)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.ExecuteByMultiply<T>(param);
+            return dbHelper.DeleteListTran<T>(param);
         }
 
         /// <summary>
@@ -205,7 +204,7 @@ namespace Zenlerix.Service
         public int? DeleteList<T>(string strWhere)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.DeleteByWhere<T>(strWhere);
+            return dbHelper.DeleteList<T>(strWhere);
         }
 
         /// <summary>
@@ -216,7 +215,7 @@ namespace Zenlerix.Service
         public int? DeleteListTran<T>(string strWhere)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.DeleteByWhere<T>(strWhere);
+            return dbHelper.DeleteListTran<T>(strWhere);
         }
 
         #endregion
@@ -229,7 +228,7 @@ namespace Zenlerix.Service
         public int RecordCount<T>(string strWhere)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.QueryIntByWhere<T>(strWhere);
+            return dbHelper.RecordCount<T>(strWhere);
         }
 
         #endregion
@@ -242,7 +241,7 @@ namespace Zenlerix.Service
         public object GetObjectValue(StringBuilder sql)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.ExecuteScalar(sql);
+            return dbHelper.GetObjectValue(sql);
         }
 
         /// <summary>
@@ -251,7 +250,7 @@ namespace Zenlerix.Service
         public object GetObjectValue(StringBuilder sql, object param)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.ExecuteScalar(sql.ToString(), param);
+            return dbHelper.GetObjectValue(sql, param);
         }
 
         /// <summary>
@@ -260,7 +259,7 @@ namespace Zenlerix.Service
         public int ExecuteBySql(StringBuilder sql)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.Execute(sql);
+            return dbHelper.ExecuteBySql(sql);
         }
 
         /// <summary>
@@ -269,7 +268,7 @@ namespace Zenlerix.Service
         public int ExecuteBySql(StringBuilder sql, object param)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.Execute(sql, param);
+            return dbHelper.ExecuteBySql(sql, param);
         }
 
         /// <summary>
@@ -278,7 +277,7 @@ namespace Zenlerix.Service
         public int ExecuteBySqlNotTran(StringBuilder sql, object param)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.Execute(sql, param);
+            return dbHelper.ExecuteBySqlNotTran(sql, param);
         }
 
         /// <summary>
@@ -286,7 +285,8 @@ namespace Zenlerix.Service
         /// </summary>
         public int BatchExecuteBySql(object[] sqls, object[] param)
         {
-            return 0;
+            IDbHelper dbHelper = DbFactory.DbHelper();
+            return dbHelper.BatchExecuteBySql(sqls, param);
         }
 
 
@@ -296,7 +296,7 @@ namespace Zenlerix.Service
         public DataTable GetDataTableBySqL(StringBuilder sql)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.GetDataTable(sql);
+            return dbHelper.GetDataTableBySqL(sql);
         }
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace Zenlerix.Service
         public DataTable GetDataTableBySqL(StringBuilder sql, object param)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.GetDataTable(sql, param);
+            return dbHelper.GetDataTableBySqL(sql, param);
         }
 
         /// <summary>
@@ -314,7 +314,7 @@ namespace Zenlerix.Service
         public List<T> GetDataListBySqL<T>(StringBuilder sql)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.GetDatabase().Query<T>(sql.ToString()).ToList();
+            return dbHelper.GetDataListBySqL<T>(sql);
         }
 
         /// <summary>
@@ -323,7 +323,7 @@ namespace Zenlerix.Service
         public List<T> GetDataListBySqL<T>(StringBuilder sql, object param)
         {
             IDbHelper dbHelper = DbFactory.DbHelper();
-            return dbHelper.GetDatabase().Query<T>(sql.ToString(),param).ToList();
+            return dbHelper.GetDataListBySqL<T>(sql, param);
         }
 
         /// <summary>
@@ -343,11 +343,11 @@ namespace Zenlerix.Service
 
             //得到总数
             StringBuilder builder = new StringBuilder();
-            builder.Append("SELECT [Count]=COUNT(0) ");
+            builder.Append("SELECT COUNT(0) ");
             builder.Append("FROM (");
             builder.Append(sql);
             builder.Append(") T");
-            object obj = dbHelper.ExecuteScalar(builder.ToString(),param);
+            object obj = dbHelper.GetObjectValue(builder, param);
             if (obj != null)
             {
                 count = obj.CastTo(count);
@@ -371,7 +371,7 @@ namespace Zenlerix.Service
                     pagedSql.Append(finishIndex);
                     break;
                 case DbType.MySql :
-	                sql = sql.Remove(sql.IndexOf("select", StringComparison.OrdinalIgnoreCase), 6).Insert(0, " ");
+	                sql = sql.Remove(sql.IndexOf("select", StringComparison.OrdinalIgnoreCase), 6).Insert(0, "select ");
                     sql += " " + orderby.Replace("order by", "order by ").Replace("ORDER BY", "order by ") + ",1";
                     pagedSql.Append(sql);
                     pagedSql.Append(" LIMIT ");
@@ -383,7 +383,7 @@ namespace Zenlerix.Service
                     break;
             }
 
-            return dbHelper.GetDataTable(pagedSql.ToString(),param);
+            return dbHelper.GetDataTableBySqL(pagedSql, param);
         }
 
         /// <summary>
@@ -410,11 +410,11 @@ namespace Zenlerix.Service
             int finishIndex = pageIndex * pageSize;
             //得到总数
             StringBuilder builder = new StringBuilder();
-            builder.Append("SELECT [Count]=COUNT(0) ");
+            builder.Append("SELECT COUNT(0) ");
             builder.Append("FROM (");
             builder.Append(sql);
             builder.Append(") T");
-            object obj = dbHelper.ExecuteScalar(builder.ToString(),param);
+            object obj = dbHelper.GetObjectValue(builder, param);
             if (obj != null)
             {
                 count = obj.CastTo(count);
@@ -438,6 +438,7 @@ namespace Zenlerix.Service
                     break;
                 case DbType.MySql:
                     pagedSql.Append(sql);
+                    pagedSql.Append(" " + orderby);
                     pagedSql.Append(" LIMIT ");
                     pagedSql.Append(finishIndex - startIndex + 1);
                     pagedSql.Append(" offset ");
@@ -447,7 +448,7 @@ namespace Zenlerix.Service
                     break;
             }
 
-            return dbHelper.Query<T>(pagedSql.ToString(), param).ToList();
+            return dbHelper.GetDataListBySqL<T>(pagedSql, param);
         }
 
         /// <summary>

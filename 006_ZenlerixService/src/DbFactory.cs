@@ -21,7 +21,7 @@ namespace Zenlerix.Service
         /// </summary>
         public static IDbHelper DbHelper()
         {
-            return DataObject.Create(DbType.SqlServer, DbConnectionStringSetting.Default.ConnectionString);
+            return DataObject.Create(dbType ?? DbType.SqlServer, dbConnectionString ?? DbConnectionStringSetting.Default.ConnectionString);
         }
 
         /// <summary>
