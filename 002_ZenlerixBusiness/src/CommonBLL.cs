@@ -8,13 +8,11 @@ using System.Data;
 namespace Zenlerix.Business
 {
     /// <summary>
-    /// Generic facade over record operations for entity type T. Every member returns a fixed
-    /// default value without reading its arguments, so callers get the same result whatever they
-    /// pass.
+    /// 业务通用基类
     /// </summary>
     public class CommonBLL<T> : CommonIBLL<T>
     {
-        private readonly CommonDAL _commonserice;
+        private readonly CommonDAL _commonserice = new CommonDAL();
 
         #region 基本操作
 
@@ -26,9 +24,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public T Get(object id)
         {
-            // For a reference type T this is null, and for a value type it is a zero-initialised
-            // instance. Callers must treat a null or zero result as "not found".
-            return default(T);
+            return _commonserice.Get<T>(id);
         }
         /// <summary>
         /// 按条件获取单条实体记录
@@ -37,9 +33,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public T GetByWhere(string strWhere)
         {
-            // The condition string is not used, so any filter, including an empty one, yields
-            // default(T).
-            return default(T);
+            return _commonserice.GetByWhere<T>(strWhere);
         }
 
         /// <summary>
@@ -48,17 +42,14 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public IEnumerable<T> GetList(object parm)
         {
-            // This returns null, not an empty sequence, so enumerating the result without a null
-            // check throws NullReferenceException.
-            return default(IEnumerable<T>);
+            return _commonserice.GetList<T>(parm);
         }
         /// <summary>
-        /// This overload takes a raw condition string, while the one above takes a parameter
-        /// object. Both return null.
+        /// 按条件查询
         /// </summary>
         public IEnumerable<T> GetList(string strwhere)
         {
-            return default(IEnumerable<T>);
+            return _commonserice.GetList<T>(strwhere);
         }
         /// <summary>
         /// 按页面读取数据
@@ -69,19 +60,17 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public IEnumerable<T> GetListPage(int pageNumber, int rowsPerPage, string strWhere, string orderby, ref int count)
         {
-            // The ref count is never assigned, so it keeps whatever value the caller passed in.
-            // Initialise it before the call if the total is shown.
-            return default(IEnumerable<T>);
+            return _commonserice.GetListPage<T>(pageNumber, rowsPerPage, strWhere, orderby, ref count);
         }
         #endregion
 
         #region 插入
         /// <summary>
-        /// The result is always 0 whatever the number of entities, including for an empty sequence.
+        /// 批量插入
         /// </summary>
         public int InsertMultiple(string sql, IEnumerable<T> entities)
         {
-            return 0;
+            return _commonserice.InsertMultiple(sql, entities);
         }
         /// <summary>
         /// 插入（返回唯一ID）
@@ -89,16 +78,14 @@ namespace Zenlerix.Business
         /// <param name="entity">实体</param>
         public Guid InsertGuid(object entity)
         {
-            // new Guid() is Guid.Empty (all zero bits), so callers cannot use the result to tell
-            // one inserted record from another.
-            return new Guid();
+            return _commonserice.InsertGuid(entity);
         }
         /// <summary>
-        /// This is the transactional variant, with the same Guid.Empty result as InsertGuid.
+        /// 插入（返回唯一ID，支持事务）
         /// </summary>
         public Guid InsertTranGuid(object entity)
         {
-            return new Guid();
+            return _commonserice.InsertTranGuid(entity);
         }
 
         /// <summary>
@@ -107,16 +94,14 @@ namespace Zenlerix.Business
         /// <param name="entity">实体</param>
         public int? Insert(object entity)
         {
-            // default(int) is 0 and is wrapped into a non-null int?, so HasValue is always true
-            // here. A null check on the result never detects failure; compare with 0 instead.
-            return default(int);
+            return _commonserice.Insert(entity);
         }
         /// <summary>
-        /// This returns a non-null 0 like Insert. No transaction is opened or committed.
+        /// 插入（支持事务）
         /// </summary>
         public int? InsertTran(object entity)
         {
-            return default(int);
+            return _commonserice.InsertTran(entity);
         }
         #endregion
 
@@ -127,8 +112,7 @@ namespace Zenlerix.Business
         /// <param name="entity">实体</param>
         public int? Update(object entity)
         {
-            // The affected-row count is 0, never null.
-            return default(int);
+            return _commonserice.Update(entity);
         }
         /// <summary>
         /// 更新（支持事务）
@@ -137,8 +121,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? UpdateTran(object entity)
         {
-            // This returns the same non-null 0 as Update.
-            return default(int);
+            return _commonserice.UpdateTran(entity);
         }
         #endregion
 
@@ -150,9 +133,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? Delete(string id)
         {
-            // The string id overload is chosen over Delete(object) when the argument's static type
-            // is string. Both return 0.
-            return default(int);
+            return _commonserice.Delete<T>(id);
         }
         /// <summary>
         /// 通过id删除（支持事务）
@@ -161,7 +142,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? DeleteTran(string id)
         {
-            return default(int);
+            return _commonserice.DeleteTran<T>(id);
         }
         /// <summary>
         /// 删除对象
@@ -170,7 +151,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? Delete(object entity)
         {
-            return default(int);
+            return _commonserice.Delete(entity);
         }
         /// <summary>
         /// 删除对象（支持事务）
@@ -179,7 +160,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? DeleteTran(object entity)
         {
-            return default(int);
+            return _commonserice.DeleteTran(entity);
         }
         /// <summary>
         /// 删除集合
@@ -188,7 +169,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? DeleteList(object param)
         {
-            return default(int);
+            return _commonserice.DeleteList<T>(param);
         }
         /// <summary>
         /// 删除集合（支持事务）
@@ -197,7 +178,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? DeleteListTran(object param)
         {
-            return default(int);
+            return _commonserice.DeleteListTran<T>(param);
         }
         /// <summary>
         /// 删除集合
@@ -206,7 +187,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? DeleteList(string strWhere)
         {
-            return default(int);
+            return _commonserice.DeleteList<T>(strWhere);
         }
         /// <summary>
         /// 删除集合（支持事务）
@@ -215,16 +196,16 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? DeleteListTran(string strWhere)
         {
-            return default(int);
+            return _commonserice.DeleteListTran<T>(strWhere);
         }
         #endregion
 
         /// <summary>
-        /// Gives 0 for any condition, so page-count arithmetic based on it yields zero pages.
+        /// 按条件取得记录数
         /// </summary>
         public int RecordCount(string strWhere)
         {
-            return default(int);
+            return _commonserice.RecordCount<T>(strWhere);
         }
         #endregion
 
@@ -236,8 +217,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public object GetObjectValue(StringBuilder sql)
         {
-            // This returns null, so casting or unboxing the result to a value type throws.
-            return default(object);
+            return _commonserice.GetObjectValue(sql);
         }
         /// <summary>
         /// 执行Sql或存储过程，返回单一结果
@@ -247,7 +227,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public object GetObjectValue(StringBuilder sql, object param)
         {
-            return default(object);
+            return _commonserice.GetObjectValue(sql, param);
         }
         /// <summary>
         /// 执行Sql或存储过程
@@ -256,8 +236,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int ExecuteBySql(StringBuilder sql)
         {
-            // The StringBuilder is not read or converted. The result is always 0.
-            return default(int);
+            return _commonserice.ExecuteBySql(sql);
         }
         /// <summary>
         /// 执行Sql或存储过程
@@ -267,7 +246,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int ExecuteBySql(StringBuilder sql, object param)
         {
-            return default(int);
+            return _commonserice.ExecuteBySql(sql, param);
         }
         /// <summary>
         /// 执行Sql或存储过程
@@ -277,7 +256,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int ExecuteBySqlNotTran(StringBuilder sql, object param)
         {
-            return default(int);
+            return _commonserice.ExecuteBySqlNotTran(sql, param);
         }
         /// <summary>
         /// 批量执行Sql或存储过程
@@ -287,7 +266,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int BatchExecuteBySql(object[] sqls, object[] param)
         {
-            return default(int);
+            return _commonserice.BatchExecuteBySql(sqls, param);
         }
         /// <summary>
         /// 执行Sql或存储过程，返回DataTable结果
@@ -296,8 +275,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public DataTable GetDataTableBySqL(StringBuilder sql)
         {
-            // This returns null rather than an empty DataTable, so accessing .Rows throws.
-            return default(DataTable);
+            return _commonserice.GetDataTableBySqL(sql);
         }
         /// <summary>
         /// 执行Sql或存储过程，返回DataTable结果
@@ -307,7 +285,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public DataTable GetDataTableBySqL(StringBuilder sql, object param)
         {
-            return default(DataTable);
+            return _commonserice.GetDataTableBySqL(sql, param);
         }
 
         /// <summary>
@@ -317,8 +295,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public List<T> GetDataListBySqL(StringBuilder sql)
         {
-            // This returns null rather than an empty List<T>.
-            return default(List<T>);
+            return _commonserice.GetDataListBySqL<T>(sql);
         }
         /// <summary>
         /// 执行Sql或存储过程，返回集合结果
@@ -328,7 +305,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public List<T> GetDataListBySqL(StringBuilder sql, object param)
         {
-            return default(List<T>);
+            return _commonserice.GetDataListBySqL<T>(sql, param);
         }
 
         /// <summary>
@@ -343,8 +320,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public DataTable GetPageTable(string sql, object param, string orderby, int pageIndex, int pageSize, ref int count)
         {
-            // Like GetListPage, this leaves count unchanged and returns null.
-            return default(DataTable);
+            return _commonserice.GetPageTable(sql, param, orderby, pageIndex, pageSize, ref count);
         }
         /// <summary>
         /// 执行DataSet返回分页DataTable
@@ -357,7 +333,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public DataTable GetPageTable(string sql, string orderby, int pageIndex, int pageSize, ref int count)
         {
-            return default(DataTable);
+            return _commonserice.GetPageTable(sql, orderby, pageIndex, pageSize, ref count);
         }
         /// <summary>
         /// 执行DataSet返回分页集合
@@ -371,8 +347,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public System.Collections.IList GetPageList(string sql, object param, string orderby, int pageIndex, int pageSize, ref int count)
         {
-            // This returns a non-generic IList that is null. Check it before calling Count.
-            return default(System.Collections.IList);
+            return _commonserice.GetPageList<T>(sql, param, orderby, pageIndex, pageSize, ref count);
         }
         /// <summary>
         /// 执行DataSet返回分页集合
@@ -385,7 +360,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public System.Collections.IList GetPageList(string sql, string orderby, int pageIndex, int pageSize, ref int count)
         {
-            return default(System.Collections.IList);
+            return _commonserice.GetPageList<T>(sql, orderby, pageIndex, pageSize, ref count);
         }
         #endregion
     }
