@@ -1,6 +1,7 @@
 using Zenlerix.AutoUpdate;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Xml;
 
 namespace Zenlerix
@@ -124,7 +125,7 @@ namespace Zenlerix
 
 		public static string UpdateInfoFileUrl
 		{
-			get;
+			get { return UpdateHostDirUrl + "/UpdateInfo.xml"; }
 		}
 
 		public static string UpdateHostDirUrl
@@ -135,22 +136,22 @@ namespace Zenlerix
 
 		public static string UpdateExeUrl
 		{
-			get;
+			get { return UpdateHostDirUrl + "/Zenlerix.AutoUpdate.exe"; }
 		}
 
 		public static string UpdateFilesDirUrl
 		{
-			get;
+			get { return UpdateHostDirUrl + "/Files"; }
 		}
 
 		public static string UpdateDbSqlUrl
 		{
-			get;
+			get { return UpdateHostDirUrl + "/UpdateDb.sql"; }
 		}
 
 		public static string UpdateDbFileUrl
 		{
-			get;
+			get { return UpdateHostDirUrl + "/Zenlerix.db"; }
 		}
 
 		public static string SocketIP
@@ -179,22 +180,58 @@ namespace Zenlerix
 
 		public static bool GetServiceSettingInfo()
 		{
-			return false;
+			if (!GetXmlDoc(SwSetting.ServiceSettingUrl))
+			{
+				return false;
+			}
+			XmlElement root = XmlDoc.DocumentElement;
+			EntryPoint = root["EntryPoint"].InnerText;
+			Version = new Version(root["Version"].InnerText);
+			UpdateExeVersion = new Version(root["UpdateExeVersion"].InnerText);
+			DbVersion = new Version(root["DbVersion"].InnerText);
+			UpdateHostDirUrl = root["UpdateHostDirUrl"].InnerText;
+			SocketIP = root["SocketIP"].InnerText;
+			SocketPort = int.Parse(root["SocketPort"].InnerText);
+			return true;
 		}
 
 		public static bool GetUpdateDesc()
 		{
-			return false;
+			if (!GetXmlDoc(UpdateInfoFileUrl))
+			{
+				return false;
+			}
+			LstDesc = XmlDoc.GetElementsByTagName("Desc").Cast<XmlNode>().Select(n => n.InnerText).ToList();
+			return true;
 		}
 
 		public static bool GetFiles()
 		{
-			return false;
+			if (!GetXmlDoc(UpdateInfoFileUrl))
+			{
+				return false;
+			}
+			LstFile = XmlDoc.GetElementsByTagName("File").Cast<XmlElement>()
+				.Select(e => new UpdateFileInfo { Name = e.GetAttribute("Name"), Version = new Version(e.GetAttribute("Version")) }).ToList();
+			return true;
 		}
 
+		/// <summary>
+		/// Loads the XML document at url into XmlDoc; false when it can't be fetched or parsed.
+		/// </summary>
 		public static bool GetXmlDoc(string url)
 		{
-			return false;
+			var doc = new XmlDocument();
+			try
+			{
+				doc.Load(url);
+			}
+			catch (Exception)
+			{
+				return false;
+			}
+			XmlDoc = doc;
+			return true;
 		}
 	}
 }
