@@ -14,7 +14,10 @@ namespace Zenlerix.Tests
         public static readonly string ConnectionString = Environment.GetEnvironmentVariable("ZENLERIX_TEST_DB")
             ?? "Server=localhost;Database=zenlerix_test;Uid=zenlerix;Pwd=zenlerix";
 
-        private static readonly bool SchemaLoaded = Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")));
+        static TestDb()
+        {
+            Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema.sql")));
+        }
 
         /// <summary>
         /// Points DbFactory at the test database, with the table emptied.
@@ -23,17 +26,16 @@ namespace Zenlerix.Tests
         {
             DbFactory.dbType = DbType.MySql;
             DbFactory.dbConnectionString = ConnectionString;
-            Execute(SchemaLoaded ? "TRUNCATE TABLE `" + table + "`" : "");
+            Execute("TRUNCATE TABLE `" + table + "`");
         }
 
-        private static bool Execute(string sql)
+        private static void Execute(string sql)
         {
             using (var connection = new MySqlConnection(ConnectionString))
             {
                 connection.Open();
                 new MySqlCommand(sql, connection).ExecuteNonQuery();
             }
-            return true;
         }
     }
 }
