@@ -355,7 +355,7 @@ namespace Zenlerix.Service
 
             //得到结果集
             StringBuilder pagedSql = new StringBuilder();
-            switch(DbFactory.dbType)
+            switch(DbFactory.dbType ?? DbType.SqlServer)
             {
                 case DbType.SqlServer :
                     pagedSql.Append("SELECT * ");
@@ -421,7 +421,7 @@ namespace Zenlerix.Service
             }
             //得到结果集
             StringBuilder pagedSql = new StringBuilder();
-            switch (DbFactory.dbType)
+            switch (DbFactory.dbType ?? DbType.SqlServer)
             {
                 case DbType.SqlServer:
                     pagedSql.Append("SELECT * ");
