@@ -123,7 +123,7 @@ namespace Zenlerix
             {
                 if (SwSetting._data.HostUrl == null)
                     SwSetting._data.HostUrl = "";
-                if (!SwSetting._data.HostUrl.TrimStart().ToLower().StartsWith("http://"))
+                if (!SwSetting._data.HostUrl.TrimStart().ToLower().StartsWith("http://") && !SwSetting._data.HostUrl.TrimStart().ToLower().StartsWith("https://"))
                     SwSetting._data.HostUrl = SwSetting._data.HostUrl.TrimStart().ToLower().StartsWith("localhost") ? ("http://" + SwSetting._data.HostUrl) : ("http://" + ZenlerixAutoUpdateDefine.UpdateFileHost);
                 // Each rule inserts a prefix right after the scheme; only the host forms listed
                 // here are rewritten.

@@ -28,6 +28,9 @@ namespace Zenlerix.Tests
             SwSetting.ReadConfigFile();
             Assert.Equal("http://localhost:8080", SwSetting.HostUrl);
             Assert.Equal(1, SwSetting.StartService);
+            WriteConfig("https://localhost:8443");
+            SwSetting.ReadConfigFile();
+            Assert.Equal("https://localhost:8443", SwSetting.HostUrl);
 
             SwSetting.IsUpdatedDb = 1;
             Assert.Equal(1, (int)JObject.Parse(File.ReadAllText(path))["IsUpdateDb"]);
