@@ -15,6 +15,7 @@ namespace Zenlerix.Tests
         {
             var plain = AnalysisCheck.CheckTDK("<title>网站优化</title>");
             Assert.Equal("网站优化", plain.TitleName);
+            Assert.Equal("网站优化", AnalysisCheck.CheckTDK("网站优化").TitleName);
             Assert.Equal("", plain.IsMH1);
             var stuffed = AnalysisCheck.CheckTDK("<title>a b c d e f g h i j k</title>");
             Assert.Equal("a b c d e f g h i j k", stuffed.TitleName);
@@ -39,14 +40,14 @@ namespace Zenlerix.Tests
         public void CheckContentKeyWordEnsityNamesTheWordsLeftAfterTheKeywords()
         {
             string html = "<p>hello world 网站优化</p>";
-            Assert.Equal(html + "(关键词提取词组0：world，网站，优化，3个<br />)", AnalysisCheck.CheckContentKeyWordEnsity(html, new List<string> { "hello" }));
+            Assert.Equal("(关键词提取词组0：world，网站，优化，3个<br />)", AnalysisCheck.CheckContentKeyWordEnsity(html, new List<string> { "hello" }));
         }
 
         [Fact]
         public void TagStatisticsCountTheTags()
         {
-            Assert.Equal("<div>html页面中包含<div>标签 2个<br />", AnalysisCheck.TripLink_HtmlTag("<div>a</div><div>b</div>"));
-            Assert.Equal("<a>html页面中包含<a>标签 2个<br/>", AnalysisCheck.TripLink_HtmlTag2("<a>x</a><div>y</div><a>z</a>"));
+            Assert.Equal("<div>html页面中包含<div>标签 2个<br />", AnalysisCheck.TripLink_HtmlTag("<div>a</div><span title=\":)\">b</span><div>c</div>"));
+            Assert.Equal("<a>html页面中包含<a>标签 2个<br/>,<b>html页面中包含<b>标签 1个<br/>,<div>html页面中包含<div>标签 1个<br/>", AnalysisCheck.TripLink_HtmlTag2("<body><a>x</a><div>y</div><b>z</b><br/><a>z</a></body>"));
             Assert.Equal("html页面中包含<p>标签 3个<br />", AnalysisCheck.ReplaceEmpty("<p>1</p><P>2</P><p>3</p>", "<p>"));
         }
 

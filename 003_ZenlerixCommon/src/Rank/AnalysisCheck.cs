@@ -35,11 +35,11 @@ public partial class AnalysisCheck
             Regex reg = new Regex(@"<(?!\!|\?)(?:""[^""]*""['""]*|'[^']*'['""]*|[^>])+>", RegexOptions.Compiled | RegexOptions.IgnoreCase);//正则表达式
             if (reg.IsMatch(htmlText))
             {
-                // After stripping, TitleName holds the remaining text; if no tag matched,
-                // TitleName stays empty even when the input has text.
                 htmlText = reg.Replace(htmlText, "");//过滤HTML标签
-                model.TitleName = htmlText.Trim();
             }
+            // TitleName holds the text left after stripping, or the whole input when no tag
+            // matched.
+            model.TitleName = htmlText.Trim();
 
             // The stuffing check runs on the stripped text when tags matched, otherwise on the raw
             // input. A null input throws inside the try and returns the model with its empty
@@ -112,9 +112,6 @@ public partial class AnalysisCheck
         {
             return string.Empty;
         }
-        // The original, unstripped HTML is kept and concatenated into every chunk line of the
-        // report.
-        string text = htmlCode;
         string str5 = string.Empty;
         try
         {
@@ -160,7 +157,7 @@ public partial class AnalysisCheck
                 var keywordsList = currentlist.SplitWords().ToList();
                 var keywordsCount = keywordsList.Count();
 
-                str5 = string.Concat(new object[] { str5, text, "(关键词提取词组", i, "：", currentlist.ListToString<string>("，"), "，", keywordsCount, "个<br />)" });
+                str5 = string.Concat(new object[] { str5, "(关键词提取词组", i, "：", currentlist.ListToString<string>("，"), "，", keywordsCount, "个<br />)" });
             }
         }
         catch (Exception ex)
@@ -193,12 +190,12 @@ public partial class AnalysisCheck
             {
                 int num2;
                 str2 = str2 + matchs[i].Value;
-                // The tag's inner text is used as a regex pattern; attributes or special
-                // characters can make it invalid, which the catch below turns into a count of 0.
-                Regex regex2 = new Regex(string.Concat(new object[] { "<", matchs[i].Value.Substring(1, matchs[i].Value.Length - 2), "/*>" }), RegexOptions.IgnoreCase);
                 int num = 0;
                 try
                 {
+                    // The tag's inner text is used as a regex pattern; attributes or special
+                    // characters can make it invalid, which the catch below turns into a count of 0.
+                    Regex regex2 = new Regex(string.Concat(new object[] { "<", matchs[i].Value.Substring(1, matchs[i].Value.Length - 2), "/*>" }), RegexOptions.IgnoreCase);
                     // The input is lowercased before matching, and IgnoreCase is also set on the
                     // pattern.
                     num = regex2.Matches(htmlCode.ToLower()).Count;
@@ -457,10 +454,10 @@ public partial class AnalysisCheck
             return string.Empty;
         }
         var result = new Dictionary<string, long>();
-        // The lowercased copy is compared as a whole string, not searched.
+        // The lowercased copy is searched for each tag below.
         var htmlCode2 = htmlCode.ToLower();
-        // The first three tags are added with their raw counts; the rest are gated on the
-        // comparison below.
+        // The first three tags are added with their raw counts; the rest count only when the
+        // lowercased page contains the tag.
         var iA = htmlCode.CountNum("<a>");
         result.Add("<a>", iA);
 
@@ -469,124 +466,122 @@ public partial class AnalysisCheck
 
         var iH2 = htmlCode.CountNum("<h2>");
         result.Add("<h2>", iH2);
-        var iBO = htmlCode.CountNum("<b");
-        // The comparison is true only when the entire page equals the tag text, so for any real
-        // page these entries are 0 and are dropped at the end.
-        result.Add("<b>", String.Compare(htmlCode2, "<b>", true) == 0 ? iBO : 0);
+        var iBO = htmlCode.CountNum("<b>") + htmlCode.CountNum("<b ");
+        result.Add("<b>", htmlCode2.Contains("<b>") ? iBO : 0);
 
         var istrong = htmlCode.CountNum("<strong");
-        result.Add("<strong>", String.Compare(htmlCode2, "<strong>", true) == 0 ? istrong : 0);
+        result.Add("<strong>", htmlCode2.Contains("<strong>") ? istrong : 0);
 
         var ihi = htmlCode.CountNum("<hi");
-        result.Add("<hi", String.Compare(htmlCode2, "<hi", true) == 0 ? ihi : 0);
+        result.Add("<hi", htmlCode2.Contains("<hi") ? ihi : 0);
 
         var ilink = htmlCode.CountNum("<link");
-        result.Add("<link", String.Compare(htmlCode2, "<link", true) == 0 ? ilink : 0);
+        result.Add("<link", htmlCode2.Contains("<link") ? ilink : 0);
 
         var ipre = htmlCode.CountNum("<pre>");
-        result.Add("<pre>", String.Compare(htmlCode2, "<pre>", true) == 0 ? ipre : 0);
+        result.Add("<pre>", htmlCode2.Contains("<pre>") ? ipre : 0);
 
         var ih3 = htmlCode.CountNum("<h3>");
-        result.Add("<h3>", String.Compare(htmlCode2, "<h3>", true) == 0 ? ih3 : 0);
+        result.Add("<h3>", htmlCode2.Contains("<h3>") ? ih3 : 0);
 
         var ititle = htmlCode.CountNum("<title>");
-        result.Add("<title>", String.Compare(htmlCode2, "<title>", true) == 0 ? ititle : 0);
+        result.Add("<title>", htmlCode2.Contains("<title>") ? ititle : 0);
 
         var iem = htmlCode.CountNum("<em>");
-        result.Add("<em>", String.Compare(htmlCode2, "<em>", true) == 0 ? iem : 0);
+        result.Add("<em>", htmlCode2.Contains("<em>") ? iem : 0);
 
         var ibig = htmlCode.CountNum("<big>");
-        result.Add("<big>", String.Compare(htmlCode2, "<big>", true) == 0 ? ibig : 0);
+        result.Add("<big>", htmlCode2.Contains("<big>") ? ibig : 0);
 
         var ivar = htmlCode.CountNum("<var>");
-        result.Add("<var>", string.Compare(htmlCode2, "<var>", true) == 0 ? ivar : 0);
+        result.Add("<var>", htmlCode2.Contains("<var>") ? ivar : 0);
 
         var irt = htmlCode.CountNum("<rt>");
-        result.Add("<rt>", string.Compare(htmlCode2, "<rt>", true) == 0 ? irt : 0);
+        result.Add("<rt>", htmlCode2.Contains("<rt>") ? irt : 0);
 
         var itr = htmlCode.CountNum("<tr>");
-        result.Add("<tr>", string.Compare(htmlCode2, "<tr>", true) == 0 ? itr : 0);
+        result.Add("<tr>", htmlCode2.Contains("<tr>") ? itr : 0);
 
         var ith = htmlCode.CountNum("<th>");
-        result.Add("<th>", string.Compare(htmlCode2, "<th>", true) == 0 ? ith : 0);
+        result.Add("<th>", htmlCode2.Contains("<th>") ? ith : 0);
 
         var idiv = htmlCode.CountNum("<div>");
-        result.Add("<div>", string.Compare(htmlCode2, "<div>", true) == 0 ? idiv : 0);
+        result.Add("<div>", htmlCode2.Contains("<div>") ? idiv : 0);
 
         var itd = htmlCode.CountNum("<td>");
-        result.Add("<td>", String.Compare(htmlCode2, "<td>", true) == 0 ? itd : 0);
+        result.Add("<td>", htmlCode2.Contains("<td>") ? itd : 0);
 
         var ihr = htmlCode.CountNum("<hr/>");
-        result.Add("<hr/>", String.Compare(htmlCode2, "<hr/>", true) == 0 ? ihr : 0);
+        result.Add("<hr/>", htmlCode2.Contains("<hr/>") ? ihr : 0);
 
         var iul = htmlCode.CountNum("<ul>");
-        result.Add("<ul>", String.Compare(htmlCode2, "<ul>", true) == 0 ? iul : 0);
+        result.Add("<ul>", htmlCode2.Contains("<ul>") ? iul : 0);
 
         var ili = htmlCode.CountNum("<li>");
-        result.Add("<li>", String.Compare(htmlCode2, "<li>", true) == 0 ? ili : 0);
+        result.Add("<li>", htmlCode2.Contains("<li>") ? ili : 0);
 
         var ip = htmlCode.CountNum("<p>");
-        result.Add("<p>", String.Compare(htmlCode2, "<p>", true) == 0 ? ip : 0);
+        result.Add("<p>", htmlCode2.Contains("<p>") ? ip : 0);
 
         var idd = htmlCode.CountNum("<dd>");
-        result.Add("<dd>", String.Compare(htmlCode2, "<dd>", true) == 0 ? idd : 0);
+        result.Add("<dd>", htmlCode2.Contains("<dd>") ? idd : 0);
 
         var idt = htmlCode.CountNum("<dt>");
-        result.Add("<dt>", String.Compare(htmlCode2, "<dt>", true) == 0 ? idt : 0);
+        result.Add("<dt>", htmlCode2.Contains("<dt>") ? idt : 0);
 
         var idl = htmlCode.CountNum("<dl>");
-        result.Add("<dl>", String.Compare(htmlCode2, "<dl>", true) == 0 ? idl : 0);
+        result.Add("<dl>", htmlCode2.Contains("<dl>") ? idl : 0);
 
         var iform = htmlCode.CountNum("<form>");
-        result.Add("<form>", String.Compare(htmlCode2, "<form>", true) == 0 ? iform : 0);
+        result.Add("<form>", htmlCode2.Contains("<form>") ? iform : 0);
 
         var iselect = htmlCode.CountNum("<select>");
-        result.Add("<select>", String.Compare(htmlCode2, "<select>", true) == 0 ? iselect : 0);
+        result.Add("<select>", htmlCode2.Contains("<select>") ? iselect : 0);
 
         var ioption = htmlCode.CountNum("<option>");
-        result.Add("<option>", String.Compare(htmlCode2, "<option>", true) == 0 ? ioption : 0);
+        result.Add("<option>", htmlCode2.Contains("<option>") ? ioption : 0);
 
         var iframe = htmlCode.CountNum("<iframe>");
-        result.Add("<iframe>", String.Compare(htmlCode2, "<iframe>", true) == 0 ? iframe : 0);
+        result.Add("<iframe>", htmlCode2.Contains("<iframe>") ? iframe : 0);
 
         var iaddress = htmlCode.CountNum("<address>");
-        result.Add("<address>", String.Compare(htmlCode2, "<address>", true) == 0 ? iaddress : 0);
+        result.Add("<address>", htmlCode2.Contains("<address>") ? iaddress : 0);
 
         var itextarea = htmlCode.CountNum("<textarea>");
-        result.Add("<textarea>", String.Compare(htmlCode2, "<textarea>", true) == 0 ? itextarea : 0);
+        result.Add("<textarea>", htmlCode2.Contains("<textarea>") ? itextarea : 0);
 
         var ih4 = htmlCode.CountNum("<h4>");
-        result.Add("<h4>", String.Compare(htmlCode2, "<h4>", true) == 0 ? ih4 : 0);
+        result.Add("<h4>", htmlCode2.Contains("<h4>") ? ih4 : 0);
 
         var ih5 = htmlCode.CountNum("<h5>");
-        result.Add("<h5>", String.Compare(htmlCode2, "<h5>", true) == 0 ? ih5 : 0);
+        result.Add("<h5>", htmlCode2.Contains("<h5>") ? ih5 : 0);
 
         var ih6 = htmlCode.CountNum("<h6>");
-        result.Add("<h6>", String.Compare(htmlCode2, "<h6>", true) == 0 ? ih6 : 0);
+        result.Add("<h6>", htmlCode2.Contains("<h6>") ? ih6 : 0);
 
         var iimg = htmlCode.CountNum("<img/>");
-        result.Add("<img/>", String.Compare(htmlCode2, "<img/>", true) == 0 ? iimg : 0);
+        result.Add("<img/>", htmlCode2.Contains("<img/>") ? iimg : 0);
 
         var ialt = htmlCode.CountNum("<alt>");
-        result.Add("<alt>", String.Compare(htmlCode2, "<alt>", true) == 0 ? ialt : 0);
+        result.Add("<alt>", htmlCode2.Contains("<alt>") ? ialt : 0);
 
         var itdth = htmlCode.CountNum("<td|th>");
-        result.Add("<td|th>", String.Compare(htmlCode2, "<td|th>", true) == 0 ? itdth : 0);
+        result.Add("<td|th>", htmlCode2.Contains("<td|th>") ? itdth : 0);
 
         var iblockquote = htmlCode.CountNum("<blockquote>");
-        result.Add("<blockquote>", String.Compare(htmlCode2, "<blockquote>", true) == 0 ? iblockquote : 0);
+        result.Add("<blockquote>", htmlCode2.Contains("<blockquote>") ? iblockquote : 0);
 
         var iol = htmlCode.CountNum("<ol>");
-        result.Add("<ol>", string.Compare(htmlCode2, "<ol>", true) == 0 ? iol : 0);
+        result.Add("<ol>", htmlCode2.Contains("<ol>") ? iol : 0);
 
         var ipc = htmlCode.CountNum("<pre|code>");
-        result.Add("<pre|code>", string.Compare(htmlCode2, "<pre|code>", true) == 0 ? ipc : 0);
+        result.Add("<pre|code>", htmlCode2.Contains("<pre|code>") ? ipc : 0);
 
         var iobject = htmlCode.CountNum("<object>");
-        result.Add("<object>", string.Compare(htmlCode2, "<object>", true) == 0 ? iobject : 0);
+        result.Add("<object>", htmlCode2.Contains("<object>") ? iobject : 0);
 
         var ifugure = htmlCode.CountNum("<figure>");
-        result.Add("<figure>", string.Compare(htmlCode2, "<figure>", true) == 0 ? ifugure : 0);
+        result.Add("<figure>", htmlCode2.Contains("<figure>") ? ifugure : 0);
 
         // Zero-count tags are removed so the report lists only tags that were found.
         result = result.Where(p => p.Value > 0).ToDictionary(p => p.Key, p => p.Value);
