@@ -12,7 +12,7 @@ namespace Zenlerix.Business
     /// </summary>
     public class CommonBLL<T> : CommonIBLL<T>
     {
-        private readonly CommonDAL _commonserice = new CommonDAL();
+        private readonly CommonDAL _commonService = new CommonDAL();
 
         #region 基本操作
 
@@ -24,7 +24,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public T Get(object id)
         {
-            return _commonserice.Get<T>(id);
+            return _commonService.Get<T>(id);
         }
         /// <summary>
         /// 按条件获取单条实体记录
@@ -33,7 +33,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public T GetByWhere(string strWhere)
         {
-            return _commonserice.GetByWhere<T>(strWhere);
+            return _commonService.GetByWhere<T>(strWhere);
         }
 
         /// <summary>
@@ -42,14 +42,14 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public IEnumerable<T> GetList(object parm)
         {
-            return _commonserice.GetList<T>(parm);
+            return _commonService.GetList<T>(parm);
         }
         /// <summary>
         /// 按条件查询
         /// </summary>
         public IEnumerable<T> GetList(string strwhere)
         {
-            return _commonserice.GetList<T>(strwhere);
+            return _commonService.GetList<T>(strwhere);
         }
         /// <summary>
         /// 按页面读取数据
@@ -60,7 +60,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public IEnumerable<T> GetListPage(int pageNumber, int rowsPerPage, string strWhere, string orderby, ref int count)
         {
-            return _commonserice.GetListPage<T>(pageNumber, rowsPerPage, strWhere, orderby, ref count);
+            return _commonService.GetListPage<T>(pageNumber, rowsPerPage, strWhere, orderby, ref count);
         }
         #endregion
 
@@ -70,7 +70,7 @@ namespace Zenlerix.Business
         /// </summary>
         public int InsertMultiple(string sql, IEnumerable<T> entities)
         {
-            return _commonserice.InsertMultiple(sql, entities);
+            return _commonService.InsertMultiple(sql, entities);
         }
         /// <summary>
         /// 插入（返回唯一ID）
@@ -78,14 +78,14 @@ namespace Zenlerix.Business
         /// <param name="entity">实体</param>
         public Guid InsertGuid(object entity)
         {
-            return _commonserice.InsertGuid(entity);
+            return _commonService.InsertGuid(entity);
         }
         /// <summary>
         /// 插入（返回唯一ID，支持事务）
         /// </summary>
         public Guid InsertTranGuid(object entity)
         {
-            return _commonserice.InsertTranGuid(entity);
+            return _commonService.InsertTranGuid(entity);
         }
 
         /// <summary>
@@ -94,14 +94,14 @@ namespace Zenlerix.Business
         /// <param name="entity">实体</param>
         public int? Insert(object entity)
         {
-            return _commonserice.Insert(entity);
+            return _commonService.Insert(entity);
         }
         /// <summary>
         /// 插入（支持事务）
         /// </summary>
         public int? InsertTran(object entity)
         {
-            return _commonserice.InsertTran(entity);
+            return _commonService.InsertTran(entity);
         }
         #endregion
 
@@ -112,7 +112,7 @@ namespace Zenlerix.Business
         /// <param name="entity">实体</param>
         public int? Update(object entity)
         {
-            return _commonserice.Update(entity);
+            return _commonService.Update(entity);
         }
         /// <summary>
         /// 更新（支持事务）
@@ -121,7 +121,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? UpdateTran(object entity)
         {
-            return _commonserice.UpdateTran(entity);
+            return _commonService.UpdateTran(entity);
         }
         #endregion
 
@@ -133,7 +133,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? Delete(string id)
         {
-            return _commonserice.Delete<T>(id);
+            return _commonService.Delete<T>(id);
         }
         /// <summary>
         /// 通过id删除（支持事务）
@@ -142,7 +142,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? DeleteTran(string id)
         {
-            return _commonserice.DeleteTran<T>(id);
+            return _commonService.DeleteTran<T>(id);
         }
         /// <summary>
         /// 删除对象
@@ -151,7 +151,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? Delete(object entity)
         {
-            return _commonserice.Delete(entity);
+            return _commonService.Delete(entity);
         }
         /// <summary>
         /// 删除对象（支持事务）
@@ -160,7 +160,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? DeleteTran(object entity)
         {
-            return _commonserice.DeleteTran(entity);
+            return _commonService.DeleteTran(entity);
         }
         /// <summary>
         /// 删除集合
@@ -169,7 +169,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? DeleteList(object param)
         {
-            return _commonserice.DeleteList<T>(param);
+            return _commonService.DeleteList<T>(param);
         }
         /// <summary>
         /// 删除集合（支持事务）
@@ -178,7 +178,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? DeleteListTran(object param)
         {
-            return _commonserice.DeleteListTran<T>(param);
+            return _commonService.DeleteListTran<T>(param);
         }
         /// <summary>
         /// 删除集合
@@ -187,7 +187,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? DeleteList(string strWhere)
         {
-            return _commonserice.DeleteList<T>(strWhere);
+            return _commonService.DeleteList<T>(strWhere);
         }
         /// <summary>
         /// 删除集合（支持事务）
@@ -196,7 +196,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int? DeleteListTran(string strWhere)
         {
-            return _commonserice.DeleteListTran<T>(strWhere);
+            return _commonService.DeleteListTran<T>(strWhere);
         }
         #endregion
 
@@ -205,7 +205,7 @@ namespace Zenlerix.Business
         /// </summary>
         public int RecordCount(string strWhere)
         {
-            return _commonserice.RecordCount<T>(strWhere);
+            return _commonService.RecordCount<T>(strWhere);
         }
         #endregion
 
@@ -217,7 +217,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public object GetObjectValue(StringBuilder sql)
         {
-            return _commonserice.GetObjectValue(sql);
+            return _commonService.GetObjectValue(sql);
         }
         /// <summary>
         /// 执行Sql或存储过程，返回单一结果
@@ -227,7 +227,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public object GetObjectValue(StringBuilder sql, object param)
         {
-            return _commonserice.GetObjectValue(sql, param);
+            return _commonService.GetObjectValue(sql, param);
         }
         /// <summary>
         /// 执行Sql或存储过程
@@ -236,7 +236,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int ExecuteBySql(StringBuilder sql)
         {
-            return _commonserice.ExecuteBySql(sql);
+            return _commonService.ExecuteBySql(sql);
         }
         /// <summary>
         /// 执行Sql或存储过程
@@ -246,7 +246,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int ExecuteBySql(StringBuilder sql, object param)
         {
-            return _commonserice.ExecuteBySql(sql, param);
+            return _commonService.ExecuteBySql(sql, param);
         }
         /// <summary>
         /// 执行Sql或存储过程
@@ -256,7 +256,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int ExecuteBySqlNotTran(StringBuilder sql, object param)
         {
-            return _commonserice.ExecuteBySqlNotTran(sql, param);
+            return _commonService.ExecuteBySqlNotTran(sql, param);
         }
         /// <summary>
         /// 批量执行Sql或存储过程
@@ -266,7 +266,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public int BatchExecuteBySql(object[] sqls, object[] param)
         {
-            return _commonserice.BatchExecuteBySql(sqls, param);
+            return _commonService.BatchExecuteBySql(sqls, param);
         }
         /// <summary>
         /// 执行Sql或存储过程，返回DataTable结果
@@ -275,7 +275,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public DataTable GetDataTableBySqL(StringBuilder sql)
         {
-            return _commonserice.GetDataTableBySqL(sql);
+            return _commonService.GetDataTableBySqL(sql);
         }
         /// <summary>
         /// 执行Sql或存储过程，返回DataTable结果
@@ -285,7 +285,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public DataTable GetDataTableBySqL(StringBuilder sql, object param)
         {
-            return _commonserice.GetDataTableBySqL(sql, param);
+            return _commonService.GetDataTableBySqL(sql, param);
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public List<T> GetDataListBySqL(StringBuilder sql)
         {
-            return _commonserice.GetDataListBySqL<T>(sql);
+            return _commonService.GetDataListBySqL<T>(sql);
         }
         /// <summary>
         /// 执行Sql或存储过程，返回集合结果
@@ -305,7 +305,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public List<T> GetDataListBySqL(StringBuilder sql, object param)
         {
-            return _commonserice.GetDataListBySqL<T>(sql, param);
+            return _commonService.GetDataListBySqL<T>(sql, param);
         }
 
         /// <summary>
@@ -320,7 +320,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public DataTable GetPageTable(string sql, object param, string orderby, int pageIndex, int pageSize, ref int count)
         {
-            return _commonserice.GetPageTable(sql, param, orderby, pageIndex, pageSize, ref count);
+            return _commonService.GetPageTable(sql, param, orderby, pageIndex, pageSize, ref count);
         }
         /// <summary>
         /// 执行DataSet返回分页DataTable
@@ -333,7 +333,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public DataTable GetPageTable(string sql, string orderby, int pageIndex, int pageSize, ref int count)
         {
-            return _commonserice.GetPageTable(sql, orderby, pageIndex, pageSize, ref count);
+            return _commonService.GetPageTable(sql, orderby, pageIndex, pageSize, ref count);
         }
         /// <summary>
         /// 执行DataSet返回分页集合
@@ -347,7 +347,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public System.Collections.IList GetPageList(string sql, object param, string orderby, int pageIndex, int pageSize, ref int count)
         {
-            return _commonserice.GetPageList<T>(sql, param, orderby, pageIndex, pageSize, ref count);
+            return _commonService.GetPageList<T>(sql, param, orderby, pageIndex, pageSize, ref count);
         }
         /// <summary>
         /// 执行DataSet返回分页集合
@@ -360,7 +360,7 @@ namespace Zenlerix.Business
         /// <returns></returns>
         public System.Collections.IList GetPageList(string sql, string orderby, int pageIndex, int pageSize, ref int count)
         {
-            return _commonserice.GetPageList<T>(sql, orderby, pageIndex, pageSize, ref count);
+            return _commonService.GetPageList<T>(sql, orderby, pageIndex, pageSize, ref count);
         }
         #endregion
     }
