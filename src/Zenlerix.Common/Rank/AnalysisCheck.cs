@@ -82,8 +82,8 @@ public partial class AnalysisCheck
     public static string CheckDescription(string description, List<string> keywordList)
     {
         // keywordList is not used; only the description's own words are checked.
-        var desLIst = description.TrimHTMLSuoyin().SplitChineseWords();
-        var keywordsList = desLIst.SplitWords().ToList();
+        var desList = description.TrimHTMLSuoyin().SplitChineseWords();
+        var keywordsList = desList.SplitWords().ToList();
         var keywordsCount = keywordsList.Count();
         var keywordSortBase = new List<KeywordSortBase>();
 
@@ -112,14 +112,14 @@ public partial class AnalysisCheck
         {
             return string.Empty;
         }
-        string str5 = string.Empty;
+        string result = string.Empty;
         try
         {
             //0-过滤关键词
             htmlCode = Regex.Replace(Regex.Replace(htmlCode, "\\<.*?\\>", ""), "<[^>]*>", "");
-            foreach (string str2 in keywordList)
+            foreach (string keyword in keywordList)
             {
-                htmlCode = htmlCode.Replace(str2, "");
+                htmlCode = htmlCode.Replace(keyword, "");
             }
             //0-分词
             var step0html = htmlCode.TrimHTMLSuoyin();
@@ -157,13 +157,13 @@ public partial class AnalysisCheck
                 var keywordsList = currentlist.SplitWords().ToList();
                 var keywordsCount = keywordsList.Count();
 
-                str5 = string.Concat(new object[] { str5, "(关键词提取词组", i, "：", currentlist.ListToString<string>("，"), "，", keywordsCount, "个<br />)" });
+                result = string.Concat(new object[] { result, "(关键词提取词组", i, "：", currentlist.ListToString<string>("，"), "，", keywordsCount, "个<br />)" });
             }
         }
         catch (Exception ex)
         {
         }
-        return str5;
+        return result;
     }
 
     /// <summary>
@@ -178,269 +178,226 @@ public partial class AnalysisCheck
         }
         // Lazy match, so each "<...>" is the shortest span up to the first ">".
         Regex regex = new Regex("<.*?>", RegexOptions.Compiled);
-        MatchCollection matchs = regex.Matches(htmlCode);
-        string str2 = "";
-        string str3 = "";
+        MatchCollection matches = regex.Matches(htmlCode);
+        string seenTags = "";
+        string result = "";
 
-        for (int i = 0; i < matchs.Count; i++)
+        for (int i = 0; i < matches.Count; i++)
         {
             // Dedup tests containment in the concatenated seen-tags string, so a tag whose text is
             // a substring of earlier tags is skipped too.
-            if (!str2.Contains(matchs[i].Value))
+            if (!seenTags.Contains(matches[i].Value))
             {
-                int num2;
-                str2 = str2 + matchs[i].Value;
-                int num = 0;
+                seenTags = seenTags + matches[i].Value;
+                int count = 0;
                 try
                 {
                     // The tag's inner text is used as a regex pattern; attributes or special
                     // characters can make it invalid, which the catch below turns into a count of 0.
-                    Regex regex2 = new Regex(string.Concat(new object[] { "<", matchs[i].Value.Substring(1, matchs[i].Value.Length - 2), "/*>" }), RegexOptions.IgnoreCase);
+                    Regex tagRegex = new Regex(string.Concat(new object[] { "<", matches[i].Value.Substring(1, matches[i].Value.Length - 2), "/*>" }), RegexOptions.IgnoreCase);
                     // The input is lowercased before matching, and IgnoreCase is also set on the
                     // pattern.
-                    num = regex2.Matches(htmlCode.ToLower()).Count;
+                    count = tagRegex.Matches(htmlCode.ToLower()).Count;
                 }
                 catch (Exception)
                 {
-                    num = 0;
+                    count = 0;
 
                 }
                 // Only a bare tag like "<div>" gives a name the switches recognise; "<div
                 // class=...>" yields the full inner text and reports nothing.
-                string str4 = matchs[i].Value.Substring(1, matchs[i].Value.Length - 2);
-                if (num > 0)
+                string tagName = matches[i].Value.Substring(1, matches[i].Value.Length - 2);
+                if (count > 0)
                 {
                     // The switches are independent and each name appears in only one, so at most
                     // one line is appended per distinct tag.
-                    switch (str4.ToLower())
+                    switch (tagName.ToLower())
                     {
                         case "a":
-                            num2 = num;
-                            str3 = str3 + "<a>html页面中包含<a>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<a>html页面中包含<a>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "h1":
-                            num2 = num;
-                            str3 = str3 + "<h1>html页面中包含<h1>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<h1>html页面中包含<h1>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "h2":
-                            num2 = num;
-                            str3 = str3 + "<h2>html页面中包含<h2>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<h2>html页面中包含<h2>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "b":
-                            num2 = num;
-                            str3 = str3 + "<b>html页面中包含<b>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<b>html页面中包含<b>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "strong":
-                            num2 = num;
-                            str3 = str3 + "<strong>html页面中包含<strong>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<strong>html页面中包含<strong>标签 " + count.ToString() + "个<br />";
                             break;
                     }
 
-                    switch (str4.ToLower())
+                    switch (tagName.ToLower())
                     {
                         case "hi":
-                            num2 = num;
-                            str3 = str3 + "<hi>html页面中包含<hi>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<hi>html页面中包含<hi>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "link":
-                            num2 = num;
-                            str3 = str3 + "<link/>html页面中包含<link/>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<link/>html页面中包含<link/>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "pre":
-                            num2 = num;
-                            str3 = str3 + "<pre>html页面中包含<pre>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<pre>html页面中包含<pre>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "h3":
-                            num2 = num;
-                            str3 = str3 + "<h3>html页面中包含<h3>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<h3>html页面中包含<h3>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "title":
-                            num2 = num;
-                            str3 = str3 + "<title>html页面中包含<title>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<title>html页面中包含<title>标签 " + count.ToString() + "个<br />";
                             break;
                     }
-                    switch (str4.ToLower())
+                    switch (tagName.ToLower())
                     {
                         case "em":
-                            num2 = num;
-                            str3 = str3 + "<em>html页面中包含<em>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<em>html页面中包含<em>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "big":
-                            num2 = num;
-                            str3 = str3 + "<big>html页面中包含<big>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<big>html页面中包含<big>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "var":
-                            num2 = num;
-                            str3 = str3 + "<var>html页面中包含<var>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<var>html页面中包含<var>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "rt":
-                            num2 = num;
-                            str3 = str3 + "<rt>html页面中包含<rt>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<rt>html页面中包含<rt>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "tr":
-                            num2 = num;
-                            str3 = str3 + "<tr>html页面中包含<tr>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<tr>html页面中包含<tr>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "th":
-                            num2 = num;
-                            str3 = str3 + "<th>html页面中包含<th>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<th>html页面中包含<th>标签 " + count.ToString() + "个<br />";
                             break;
                     }
-                    switch (str4.ToLower())
+                    switch (tagName.ToLower())
                     {
                         case "div":
-                            num2 = num;
-                            str3 = str3 + "<div>html页面中包含<div>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<div>html页面中包含<div>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "td":
-                            num2 = num;
-                            str3 = str3 + "<td>html页面中包含<td>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<td>html页面中包含<td>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "hr":
-                            num2 = num;
-                            str3 = str3 + "<hr/>html页面中包含<hr/>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<hr/>html页面中包含<hr/>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "ul":
-                            num2 = num;
-                            str3 = str3 + "<ul>html页面中包含<ul>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<ul>html页面中包含<ul>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "li":
-                            num2 = num;
-                            str3 = str3 + "<li>html页面中包含<li>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<li>html页面中包含<li>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "p":
-                            num2 = num;
-                            str3 = str3 + "<p>html页面中包含<p>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<p>html页面中包含<p>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "dd":
-                            num2 = num;
-                            str3 = str3 + "<dd>html页面中包含<dd>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<dd>html页面中包含<dd>标签 " + count.ToString() + "个<br />";
                             break;
                     }
-                    switch (str4.ToLower())
+                    switch (tagName.ToLower())
                     {
                         case "dt":
-                            num2 = num;
-                            str3 = str3 + "<dt>html页面中包含<dt>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<dt>html页面中包含<dt>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "dl":
-                            num2 = num;
-                            str3 = str3 + "<dl>html页面中包含<dl>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<dl>html页面中包含<dl>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "form":
-                            num2 = num;
-                            str3 = str3 + "<form>html页面中包含<form>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<form>html页面中包含<form>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "select":
-                            num2 = num;
-                            str3 = str3 + "<select>html页面中包含<select>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<select>html页面中包含<select>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "option":
-                            num2 = num;
-                            str3 = str3 + "<option>html页面中包含<option>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<option>html页面中包含<option>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "iframe":
-                            num2 = num;
-                            str3 = str3 + "<iframe>html页面中包含<iframe>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<iframe>html页面中包含<iframe>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "address":
-                            num2 = num;
-                            str3 = str3 + "<address>html页面中包含<address>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<address>html页面中包含<address>标签 " + count.ToString() + "个<br />";
                             break;
                     }
-                    switch (str4.ToLower())
+                    switch (tagName.ToLower())
                     {
                         case "textarea":
-                            num2 = num;
-                            str3 = str3 + "<textarea>html页面中包含<textarea>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<textarea>html页面中包含<textarea>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "h4":
-                            num2 = num;
-                            str3 = str3 + "<h4>html页面中包含<h4>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<h4>html页面中包含<h4>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "h5":
-                            num2 = num;
-                            str3 = str3 + "<h5>html页面中包含<h5>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<h5>html页面中包含<h5>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "h6":
-                            num2 = num;
-                            str3 = str3 + "<h6>html页面中包含<h6>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<h6>html页面中包含<h6>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "img":
-                            num2 = num;
-                            str3 = str3 + "<img/>html页面中包含<img/>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<img/>html页面中包含<img/>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "alt":
-                            num2 = num;
-                            str3 = str3 + "<alt>html页面中包含<alt>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<alt>html页面中包含<alt>标签 " + count.ToString() + "个<br />";
                             break;
                     }
-                    switch (str4.ToLower())
+                    switch (tagName.ToLower())
                     {
                         case "td|th":
-                            num2 = num;
-                            str3 = str3 + "<td|th>html页面中包含<td|th>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<td|th>html页面中包含<td|th>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "blockquote":
-                            num2 = num;
-                            str3 = str3 + "<blockquote>html页面中包含<blockquote>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<blockquote>html页面中包含<blockquote>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "ol":
-                            num2 = num;
-                            str3 = str3 + "<ol>html页面中包含<ol>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<ol>html页面中包含<ol>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "pre|code":
-                            num2 = num;
-                            str3 = str3 + "<pre|code>html页面中包含<pre|code>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<pre|code>html页面中包含<pre|code>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "object":
-                            num2 = num;
-                            str3 = str3 + "<object>html页面中包含<object>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<object>html页面中包含<object>标签 " + count.ToString() + "个<br />";
                             break;
 
                         case "figure":
-                            num2 = num;
-                            str3 = str3 + "<figure>html页面中包含<figure>标签 " + num2.ToString() + "个<br />";
+                            result = result + "<figure>html页面中包含<figure>标签 " + count.ToString() + "个<br />";
                             break;
                     }
                 }
             }
         }
-        return str3;
+        return result;
     }
 
     /// <summary>
@@ -455,7 +412,7 @@ public partial class AnalysisCheck
         }
         var result = new Dictionary<string, long>();
         // The lowercased copy is searched for each tag below.
-        var htmlCode2 = htmlCode.ToLower();
+        var lowerHtmlCode = htmlCode.ToLower();
         // The first three tags are added with their raw counts; the rest count only when the
         // lowercased page contains the tag.
         var iA = htmlCode.CountNum("<a>");
@@ -467,121 +424,121 @@ public partial class AnalysisCheck
         var iH2 = htmlCode.CountNum("<h2>");
         result.Add("<h2>", iH2);
         var iBO = htmlCode.CountNum("<b>") + htmlCode.CountNum("<b ");
-        result.Add("<b>", htmlCode2.Contains("<b>") ? iBO : 0);
+        result.Add("<b>", lowerHtmlCode.Contains("<b>") ? iBO : 0);
 
         var istrong = htmlCode.CountNum("<strong");
-        result.Add("<strong>", htmlCode2.Contains("<strong>") ? istrong : 0);
+        result.Add("<strong>", lowerHtmlCode.Contains("<strong>") ? istrong : 0);
 
         var ihi = htmlCode.CountNum("<hi");
-        result.Add("<hi", htmlCode2.Contains("<hi") ? ihi : 0);
+        result.Add("<hi", lowerHtmlCode.Contains("<hi") ? ihi : 0);
 
         var ilink = htmlCode.CountNum("<link");
-        result.Add("<link", htmlCode2.Contains("<link") ? ilink : 0);
+        result.Add("<link", lowerHtmlCode.Contains("<link") ? ilink : 0);
 
         var ipre = htmlCode.CountNum("<pre>");
-        result.Add("<pre>", htmlCode2.Contains("<pre>") ? ipre : 0);
+        result.Add("<pre>", lowerHtmlCode.Contains("<pre>") ? ipre : 0);
 
         var ih3 = htmlCode.CountNum("<h3>");
-        result.Add("<h3>", htmlCode2.Contains("<h3>") ? ih3 : 0);
+        result.Add("<h3>", lowerHtmlCode.Contains("<h3>") ? ih3 : 0);
 
         var ititle = htmlCode.CountNum("<title>");
-        result.Add("<title>", htmlCode2.Contains("<title>") ? ititle : 0);
+        result.Add("<title>", lowerHtmlCode.Contains("<title>") ? ititle : 0);
 
         var iem = htmlCode.CountNum("<em>");
-        result.Add("<em>", htmlCode2.Contains("<em>") ? iem : 0);
+        result.Add("<em>", lowerHtmlCode.Contains("<em>") ? iem : 0);
 
         var ibig = htmlCode.CountNum("<big>");
-        result.Add("<big>", htmlCode2.Contains("<big>") ? ibig : 0);
+        result.Add("<big>", lowerHtmlCode.Contains("<big>") ? ibig : 0);
 
         var ivar = htmlCode.CountNum("<var>");
-        result.Add("<var>", htmlCode2.Contains("<var>") ? ivar : 0);
+        result.Add("<var>", lowerHtmlCode.Contains("<var>") ? ivar : 0);
 
         var irt = htmlCode.CountNum("<rt>");
-        result.Add("<rt>", htmlCode2.Contains("<rt>") ? irt : 0);
+        result.Add("<rt>", lowerHtmlCode.Contains("<rt>") ? irt : 0);
 
         var itr = htmlCode.CountNum("<tr>");
-        result.Add("<tr>", htmlCode2.Contains("<tr>") ? itr : 0);
+        result.Add("<tr>", lowerHtmlCode.Contains("<tr>") ? itr : 0);
 
         var ith = htmlCode.CountNum("<th>");
-        result.Add("<th>", htmlCode2.Contains("<th>") ? ith : 0);
+        result.Add("<th>", lowerHtmlCode.Contains("<th>") ? ith : 0);
 
         var idiv = htmlCode.CountNum("<div>");
-        result.Add("<div>", htmlCode2.Contains("<div>") ? idiv : 0);
+        result.Add("<div>", lowerHtmlCode.Contains("<div>") ? idiv : 0);
 
         var itd = htmlCode.CountNum("<td>");
-        result.Add("<td>", htmlCode2.Contains("<td>") ? itd : 0);
+        result.Add("<td>", lowerHtmlCode.Contains("<td>") ? itd : 0);
 
         var ihr = htmlCode.CountNum("<hr/>");
-        result.Add("<hr/>", htmlCode2.Contains("<hr/>") ? ihr : 0);
+        result.Add("<hr/>", lowerHtmlCode.Contains("<hr/>") ? ihr : 0);
 
         var iul = htmlCode.CountNum("<ul>");
-        result.Add("<ul>", htmlCode2.Contains("<ul>") ? iul : 0);
+        result.Add("<ul>", lowerHtmlCode.Contains("<ul>") ? iul : 0);
 
         var ili = htmlCode.CountNum("<li>");
-        result.Add("<li>", htmlCode2.Contains("<li>") ? ili : 0);
+        result.Add("<li>", lowerHtmlCode.Contains("<li>") ? ili : 0);
 
         var ip = htmlCode.CountNum("<p>");
-        result.Add("<p>", htmlCode2.Contains("<p>") ? ip : 0);
+        result.Add("<p>", lowerHtmlCode.Contains("<p>") ? ip : 0);
 
         var idd = htmlCode.CountNum("<dd>");
-        result.Add("<dd>", htmlCode2.Contains("<dd>") ? idd : 0);
+        result.Add("<dd>", lowerHtmlCode.Contains("<dd>") ? idd : 0);
 
         var idt = htmlCode.CountNum("<dt>");
-        result.Add("<dt>", htmlCode2.Contains("<dt>") ? idt : 0);
+        result.Add("<dt>", lowerHtmlCode.Contains("<dt>") ? idt : 0);
 
         var idl = htmlCode.CountNum("<dl>");
-        result.Add("<dl>", htmlCode2.Contains("<dl>") ? idl : 0);
+        result.Add("<dl>", lowerHtmlCode.Contains("<dl>") ? idl : 0);
 
         var iform = htmlCode.CountNum("<form>");
-        result.Add("<form>", htmlCode2.Contains("<form>") ? iform : 0);
+        result.Add("<form>", lowerHtmlCode.Contains("<form>") ? iform : 0);
 
         var iselect = htmlCode.CountNum("<select>");
-        result.Add("<select>", htmlCode2.Contains("<select>") ? iselect : 0);
+        result.Add("<select>", lowerHtmlCode.Contains("<select>") ? iselect : 0);
 
         var ioption = htmlCode.CountNum("<option>");
-        result.Add("<option>", htmlCode2.Contains("<option>") ? ioption : 0);
+        result.Add("<option>", lowerHtmlCode.Contains("<option>") ? ioption : 0);
 
         var iframe = htmlCode.CountNum("<iframe>");
-        result.Add("<iframe>", htmlCode2.Contains("<iframe>") ? iframe : 0);
+        result.Add("<iframe>", lowerHtmlCode.Contains("<iframe>") ? iframe : 0);
 
         var iaddress = htmlCode.CountNum("<address>");
-        result.Add("<address>", htmlCode2.Contains("<address>") ? iaddress : 0);
+        result.Add("<address>", lowerHtmlCode.Contains("<address>") ? iaddress : 0);
 
         var itextarea = htmlCode.CountNum("<textarea>");
-        result.Add("<textarea>", htmlCode2.Contains("<textarea>") ? itextarea : 0);
+        result.Add("<textarea>", lowerHtmlCode.Contains("<textarea>") ? itextarea : 0);
 
         var ih4 = htmlCode.CountNum("<h4>");
-        result.Add("<h4>", htmlCode2.Contains("<h4>") ? ih4 : 0);
+        result.Add("<h4>", lowerHtmlCode.Contains("<h4>") ? ih4 : 0);
 
         var ih5 = htmlCode.CountNum("<h5>");
-        result.Add("<h5>", htmlCode2.Contains("<h5>") ? ih5 : 0);
+        result.Add("<h5>", lowerHtmlCode.Contains("<h5>") ? ih5 : 0);
 
         var ih6 = htmlCode.CountNum("<h6>");
-        result.Add("<h6>", htmlCode2.Contains("<h6>") ? ih6 : 0);
+        result.Add("<h6>", lowerHtmlCode.Contains("<h6>") ? ih6 : 0);
 
         var iimg = htmlCode.CountNum("<img/>");
-        result.Add("<img/>", htmlCode2.Contains("<img/>") ? iimg : 0);
+        result.Add("<img/>", lowerHtmlCode.Contains("<img/>") ? iimg : 0);
 
         var ialt = htmlCode.CountNum("<alt>");
-        result.Add("<alt>", htmlCode2.Contains("<alt>") ? ialt : 0);
+        result.Add("<alt>", lowerHtmlCode.Contains("<alt>") ? ialt : 0);
 
         var itdth = htmlCode.CountNum("<td|th>");
-        result.Add("<td|th>", htmlCode2.Contains("<td|th>") ? itdth : 0);
+        result.Add("<td|th>", lowerHtmlCode.Contains("<td|th>") ? itdth : 0);
 
         var iblockquote = htmlCode.CountNum("<blockquote>");
-        result.Add("<blockquote>", htmlCode2.Contains("<blockquote>") ? iblockquote : 0);
+        result.Add("<blockquote>", lowerHtmlCode.Contains("<blockquote>") ? iblockquote : 0);
 
         var iol = htmlCode.CountNum("<ol>");
-        result.Add("<ol>", htmlCode2.Contains("<ol>") ? iol : 0);
+        result.Add("<ol>", lowerHtmlCode.Contains("<ol>") ? iol : 0);
 
         var ipc = htmlCode.CountNum("<pre|code>");
-        result.Add("<pre|code>", htmlCode2.Contains("<pre|code>") ? ipc : 0);
+        result.Add("<pre|code>", lowerHtmlCode.Contains("<pre|code>") ? ipc : 0);
 
         var iobject = htmlCode.CountNum("<object>");
-        result.Add("<object>", htmlCode2.Contains("<object>") ? iobject : 0);
+        result.Add("<object>", lowerHtmlCode.Contains("<object>") ? iobject : 0);
 
-        var ifugure = htmlCode.CountNum("<figure>");
-        result.Add("<figure>", htmlCode2.Contains("<figure>") ? ifugure : 0);
+        var ifigure = htmlCode.CountNum("<figure>");
+        result.Add("<figure>", lowerHtmlCode.Contains("<figure>") ? ifigure : 0);
 
         // Zero-count tags are removed so the report lists only tags that were found.
         result = result.Where(p => p.Value > 0).ToDictionary(p => p.Key, p => p.Value);
@@ -598,16 +555,16 @@ public partial class AnalysisCheck
         {
             return string.Empty;
         }
-        Regex Regex2 = new Regex(RegexString, RegexOptions.IgnoreCase);
-        int num = 0;
+        Regex regex = new Regex(RegexString, RegexOptions.IgnoreCase);
+        int count = 0;
         try
         {
             // Lowercasing plus IgnoreCase makes the pattern case-insensitive; an invalid pattern
             // throws at construction above and is not caught.
-            num = Regex2.Matches(HtmlString.ToLower()).Count;
+            count = regex.Matches(HtmlString.ToLower()).Count;
         }
         catch (Exception) { }
-        return "html页面中包含" + RegexString + "标签 " + num + "个<br />";
+        return "html页面中包含" + RegexString + "标签 " + count + "个<br />";
     }
 
     /// <summary>
@@ -619,14 +576,14 @@ public partial class AnalysisCheck
     public static string CheckHiddenKeyWord(string html, List<string> keywordList)
     {
         var stepResult = StepCheckHiddenKeyWord(html, keywordList);
-        var str2 = "";
+        var result = "";
         // A null or empty result gives an empty string rather than a header with no lines.
         if (stepResult == null || stepResult.Count == 0) { return ""; }
         foreach (var item in stepResult)
         {
-            str2 += "关键词“" + item.Words + "”与" + item.Weight + "个词可能有隐藏关系<br />";
+            result += "关键词“" + item.Words + "”与" + item.Weight + "个词可能有隐藏关系<br />";
         }
-        return str2;
+        return result;
     }
 
     public static List<KeywordSortBase> GetHiddenKeyWord(string html, List<string> keywordList)
@@ -647,8 +604,8 @@ public partial class AnalysisCheck
         }
         // Without Singleline, "." does not cross newlines, so links spanning lines are not
         // removed.
-        Regex regex2 = new Regex(@"(<a.*?>)(.*?)(</a>)");
-        foreach (Match match in regex2.Matches(linkText))
+        Regex regex = new Regex(@"(<a.*?>)(.*?)(</a>)");
+        foreach (Match match in regex.Matches(linkText))
         {
             // Replace removes every copy of the matched link text, so repeated identical links all
             // go in the first pass.
@@ -670,19 +627,19 @@ public partial class AnalysisCheck
         }
         // The first alternative already matches closing tags, so the second never gets to match.
         Regex regex = new Regex("(<.*?>)|(</.*?>)");
-        MatchCollection matchs = regex.Matches(htmlCode.Trim());
+        MatchCollection matches = regex.Matches(htmlCode.Trim());
 
-        string str3 = "页面级别为：";
-        string str2 = "";
+        string result = "页面级别为：";
+        string pairs = "";
 
 
-        int length = matchs.Count;
+        int length = matches.Count;
 
         // Bands by tag count: over 150, over 120, over 100, and 50 or fewer; counts 51–100 return
         // an empty string with no label.
         if (length > 150)
         {
-            str3 = str3 + "中等页面";
+            result = result + "中等页面";
             for (int i = 0; i < length; i++)
             {
                 for (int j = 0; j < length; j++)
@@ -690,62 +647,62 @@ public partial class AnalysisCheck
                     // For each closing tag, every earlier opening tag with the same inner text is
                     // paired, with the tags between listed. The nested loops make this quadratic
                     // in tag count.
-                    if (j < i && matchs[i].Value.Substring(1, matchs[i].Value.Length - 2).Equals("/" + matchs[j].Value.Substring(1, matchs[j].Value.Length - 2)))
+                    if (j < i && matches[i].Value.Substring(1, matches[i].Value.Length - 2).Equals("/" + matches[j].Value.Substring(1, matches[j].Value.Length - 2)))
                     {
-                        str2 = str2 + matchs[i].Value + matchs[j].Value + "(" + string.Join(",", Enumerable.Range(j + 1, i - j - 1).Select(s => matchs[s].Value)) + ")";
+                        pairs = pairs + matches[i].Value + matches[j].Value + "(" + string.Join(",", Enumerable.Range(j + 1, i - j - 1).Select(s => matches[s].Value)) + ")";
                     }
                 }
             }
 
-            return str3 + str2;
+            return result + pairs;
         }
         else if (length > 120)
         {
-            str3 = str3 + "简易页面";
+            result = result + "简易页面";
             for (int i = 0; i < length; i++)
             {
                 for (int j = 0; j < length; j++)
                 {
-                    if (j < i && matchs[i].Value.Substring(1, matchs[i].Value.Length - 2).Equals("/" + matchs[j].Value.Substring(1, matchs[j].Value.Length - 2)))
+                    if (j < i && matches[i].Value.Substring(1, matches[i].Value.Length - 2).Equals("/" + matches[j].Value.Substring(1, matches[j].Value.Length - 2)))
                     {
-                        str2 = str2 + matchs[i].Value + matchs[j].Value + "(" + string.Join(",", Enumerable.Range(j + 1, i - j - 1).Select(s => matchs[s].Value)) + ")";
+                        pairs = pairs + matches[i].Value + matches[j].Value + "(" + string.Join(",", Enumerable.Range(j + 1, i - j - 1).Select(s => matches[s].Value)) + ")";
                     }
                 }
             }
 
-            return str3 + str2;
+            return result + pairs;
         }
         else if (length > 100)
         {
-            str3 = str3 + "简单页面";
+            result = result + "简单页面";
             for (int i = 0; i < length; i++)
             {
                 for (int j = 0; j < length; j++)
                 {
-                    if (j < i && matchs[i].Value.Substring(1, matchs[i].Value.Length - 2).Equals("/" + matchs[j].Value.Substring(1, matchs[j].Value.Length - 2)))
+                    if (j < i && matches[i].Value.Substring(1, matches[i].Value.Length - 2).Equals("/" + matches[j].Value.Substring(1, matches[j].Value.Length - 2)))
                     {
-                        str2 = str2 + matchs[i].Value + matchs[j].Value + "(" + string.Join(",", Enumerable.Range(j + 1, i - j - 1).Select(s => matchs[s].Value)) + ")";
+                        pairs = pairs + matches[i].Value + matches[j].Value + "(" + string.Join(",", Enumerable.Range(j + 1, i - j - 1).Select(s => matches[s].Value)) + ")";
                     }
                 }
             }
 
-            return str3 + str2;
+            return result + pairs;
         }
         else if (length <= 50)
         {
-            str3 = str3 + "HTML标签少，极可能为极简页面，请仔细核对！";
-            for (int i = 0; i < matchs.Count; i++)
+            result = result + "HTML标签少，极可能为极简页面，请仔细核对！";
+            for (int i = 0; i < matches.Count; i++)
             {
-                for (int j = 0; j < matchs.Count; j++)
+                for (int j = 0; j < matches.Count; j++)
                 {
-                    if (j < i && matchs[i].Value.Substring(1, matchs[i].Value.Length - 2).Equals("/" + matchs[j].Value.Substring(1, matchs[j].Value.Length - 2)))
+                    if (j < i && matches[i].Value.Substring(1, matches[i].Value.Length - 2).Equals("/" + matches[j].Value.Substring(1, matches[j].Value.Length - 2)))
                     {
-                        str2 = str2 + matchs[i].Value + matchs[j].Value + "(" + string.Join(",", Enumerable.Range(j + 1, i - j - 1).Select(s => matchs[s].Value)) + ")";
+                        pairs = pairs + matches[i].Value + matches[j].Value + "(" + string.Join(",", Enumerable.Range(j + 1, i - j - 1).Select(s => matches[s].Value)) + ")";
                     }
                 }
             }
 
-            return str3 + str2;
+            return result + pairs;
         }
         else
         {
