@@ -111,10 +111,10 @@ namespace Zenlerix
         public static bool ReadConfigFile()
         {
             string configFilePath = SwSetting.ConfigFilePath;
-            string str = File.Exists(configFilePath) ? File.ReadAllText(configFilePath) : "";
+            string json = File.Exists(configFilePath) ? File.ReadAllText(configFilePath) : "";
             // A missing, empty or whitespace-only file starts from defaults: null HostUrl and both
             // flags 0.
-            SwSetting._data = (string.IsNullOrWhiteSpace(str) ? new SwSetting.SettingData() : JsonConvert.DeserializeObject<SwSetting.SettingData>(str));
+            SwSetting._data = (string.IsNullOrWhiteSpace(json) ? new SwSetting.SettingData() : JsonConvert.DeserializeObject<SwSetting.SettingData>(json));
             // Saving here sets BaseDir and the version fields, which the JSON never carries. It
             // runs before the HostUrl fix-up below, so the file keeps the raw address and the
             // normalized one lives only in memory until a later save.
@@ -157,7 +157,7 @@ namespace Zenlerix
             SwSetting._data.BaseDir = AppDomain.CurrentDomain.BaseDirectory;
             // Overwrites the whole file. Only HostUrl, StartService and IsUpdateDb appear in the
             // JSON, because the other fields carry JsonIgnore.
-            File.WriteAllText(SwSetting.ConfigFilePath, Newtonsoft.Json.Linq.JObject.FromObject((object)SwSetting._data).ToString());
+            File.WriteAllText(SwSetting.ConfigFilePath, Newtonsoft.Json.Linq.JObject.FromObject(SwSetting._data).ToString());
             return true;
         }
 
